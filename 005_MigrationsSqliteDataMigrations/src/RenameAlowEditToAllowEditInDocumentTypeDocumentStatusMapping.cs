@@ -1,0 +1,13 @@
+using Microsoft.EntityFrameworkCore.Migrations;
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Shared.Data.DbContexts;
+
+#nullable disable
+
+namespace Migrations.Sqlite.Data.Migrations
+{
+    /// <inheritdoc />
+    public partial class RenameAlowEditToAllowEditInDocumentTypeDocumentStatusMapping : Migration
+    {
+    }
+}

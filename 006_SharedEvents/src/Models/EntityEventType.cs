@@ -1,0 +1,14 @@
+namespace Shared.Events.Models
+{
+    /// <summary>
+    /// Selects which count an EntityChangedEvent sets to one.
+    /// </summary>
+    public enum EntityEventType
+    {
+        Created,
+
+        Updated,
+
+        Deleted
+    }
+}

@@ -1,0 +1,6 @@
+namespace Shared.Client.Proxies
+{
+    [AttributeUsage(AttributeTargets.Method)]
+    class HubServerProxyAttribute : Attribute
+    { }
+}

@@ -1,0 +1,21 @@
+using Shared.Client.Interfaces;
+using Shared.Common.Entities;
+using Shared.Interfaces;
+
+namespace Shared.Client.Services;
+
+public class ApiActivityStatusService : IActivityStatusService
+{
+    private readonly IApiClient _apiClient;
+
+    public ApiActivityStatusService(IApiClient apiCLient)
+    {
+        this._apiClient = apiCLient;
+    }
+
+    public async Task<List<ActivityStatus>> GetAllAsync(string[]? includes = null, bool includeDeleted = false)
+    {
+        return await this._apiClient.Hub.ActivityStatus_GetAllAsync(includes, includeDeleted);
+    }
+
+}

@@ -1,0 +1,25 @@
+using Shared.Client.Interfaces;
+using Shared.Interfaces;
+
+namespace Shared.Client.Services;
+
+public class ApiAuthService : IAuthService
+{
+    private readonly IApiClient _apiClient;
+
+
+    public ApiAuthService(IApiClient apiCLient)
+    {
+        this._apiClient = apiCLient;
+    }
+
+    public async Task<AuthLoginResult> Login(string username, string password)
+    {
+        return await this._apiClient.Hub.Auth_Login(username, password);
+    }
+
+    public async Task<AuthLoginResult> LoginWithPinCode(string pinCode)
+    {
+        return await this._apiClient.Hub.Auth_LoginWithPinCode(pinCode);
+    }
+}

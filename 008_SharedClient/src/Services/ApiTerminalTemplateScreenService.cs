@@ -1,0 +1,24 @@
+using Shared.Client.Interfaces;
+using Shared.Common.Entities;
+
+namespace Shared.Client.Services;
+
+/// <summary>
+/// Read-only service for template screens; it implements no interface and raises no events.
+/// </summary>
+public class ApiTerminalTemplateScreenService
+{
+  private readonly IApiClient _apiClient;
+
+  public ApiTerminalTemplateScreenService(IApiClient apiCLient)
+  {
+    _apiClient = apiCLient;
+
+  }
+
+
+  public async Task<List<TerminalTemplateScreen>> GetAllAsync(string[]? includes = null, bool includeDeleted = false)
+  {
+    return await _apiClient.Hub.TerminalTemplateScreen_GetAllAsync(includes, includeDeleted);
+  }
+}

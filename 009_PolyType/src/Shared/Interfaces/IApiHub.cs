@@ -1,19 +1,11 @@
-using Serialize.Linq.Nodes;
 using Shared.Extensions;
 using System.Linq.Expressions;
 using PolyType;
 using Shared.Common.Interfaces;
-using Shared.Common.ApiProtocol;
 using Shared.Common.Entities;
-using Shared.Common.customtypes;
-using Shared.Common.Helpers;
 using Shared.Common.ValueObjects;
-using Shared.Services;
 using DynamicData;
 using Microsoft.Extensions.Caching.Memory;
-using Serialize.Linq.Interfaces;
-using Shared.Common.Messages;
-using Shared.Utils.Extensions;
 
 namespace Shared.Interfaces;
 

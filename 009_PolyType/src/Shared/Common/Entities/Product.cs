@@ -77,4 +77,24 @@ public class Product : BaseDbEntity
     /// </summary>
     [Description("Promotion end date")]
     public DateTime? PromotionEndDate { get; set; }
+    /// <summary>
+    /// Referência do produto
+    /// </summary>
+    public string Reference { get; set; } = null!;
+    /// <summary>
+    /// GTIN do produto
+    /// </summary>
+    public string? GTIN { get; set; }
+    public bool HasQualityControl { get; set; }
+    public Guid? ProductTypeId { get; set; }
+    public ProductType ProductType { get; set; } = null!;
+    public Guid? UOMId { get; set; }
+    public UOM UOM { get; set; } = null!;
+    public Guid? ActivityStatusId { get; set; }
+    public ActivityStatus ActivityStatus { get; set; } = null!;
+    public Guid? StockTrackingTypeId { get; set; }
+    public StockTrackingType StockTrackingType { get; set; } = null!;
+    public List<ProductPackaging> ProductPackagings { get; set; } = [];
+    public List<ProductSupplier> ProductSuppliers { get; set; } = [];
+    public List<ProductUom> ProductUoms { get; set; } = [];
 }

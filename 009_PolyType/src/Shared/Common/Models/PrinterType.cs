@@ -1,0 +1,7 @@
+namespace Shared.Common.Models;
+
+public enum PrinterType
+{
+    Label,
+    Document
+}

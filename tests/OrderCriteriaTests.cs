@@ -22,7 +22,7 @@ public class OrderCriteriaTests
         ];
 
         var roundTripped = criteria
-            .Select(SerializableOrderCriterion.From)
+            .Select(SerializableOrderCriterion.FromOrderCriterion)
             .Select(c => c.ToOrderCriterion<Vehicle>())
             .ToList();
 

@@ -1,9 +1,6 @@
 using Shared.Common.Entities;
 using Shared.Events;
 using Shared.Events.Interfaces;
-using Shared.Libs.Extensions;
-using Shared.Client.Utilities;
-using Shared.Utilities;
 using Shared.Interfaces;
 using Shared.Common.Enums;
 
@@ -471,6 +468,24 @@ namespace Shared.Client.Hubs
         public virtual async Task TerminalTemplate_Updated(TerminalTemplate terminalTemplate)
         {
             await _entityEventStore.Raise(new EntityUpdatedEvent<TerminalTemplate>(terminalTemplate));
+        }
+
+        /// <summary>
+        /// A print request from the server. This client has no printer and answers false; a
+        /// terminal overrides it to print the document's pallet labels.
+        /// </summary>
+        public virtual Task<bool> Terminal_PrintPalletLabelsAsync(Guid documentId, string printer, string reportId, int numCopies, List<string>? handlingUnitIdentifiers)
+        {
+            return Task.FromResult(false);
+        }
+
+        /// <summary>
+        /// A print request from the server. This client has no printer and answers false; a
+        /// terminal overrides it to print the document.
+        /// </summary>
+        public virtual Task<bool> Terminal_PrintDocumentAsync(Guid documentId, string printer, string reportId, int numCopies)
+        {
+            return Task.FromResult(false);
         }
 
         /// <summary>

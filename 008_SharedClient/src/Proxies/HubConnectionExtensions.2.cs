@@ -1,3 +1,4 @@
+using Microsoft.AspNetCore.SignalR.Client;
 namespace Shared.Client.Proxies;
 
 public static partial class HubConnectionExtensions
@@ -151,6 +152,11 @@ public static partial class HubConnectionExtensions
             string[] includes,
             bool includeDeleted
         ) => connection.InvokeAsync<global::System.Collections.Generic.List<global::Shared.Common.Entities.DocumentStatus>>(nameof(DocumentStatus_GetAllAsync), includes, includeDeleted);
+
+        public global::System.Threading.Tasks.Task<global::Shared.Common.Entities.DocumentStatus> DocumentStatus_FindByCodeAsync(
+            string code,
+            string[] includes
+        ) => connection.InvokeAsync<global::Shared.Common.Entities.DocumentStatus>(nameof(DocumentStatus_FindByCodeAsync), code, includes);
 
         public global::System.Threading.Tasks.Task<global::Shared.Common.Entities.DocumentTypeDocumentStatusMapping> DocumentTypeDocumentStatusMapping_FindByIdAsync(
             global::System.Guid id,

@@ -10,11 +10,8 @@ using Shared.Common.Entities;
 using Shared.Common;
 using Shared.Common.ValueObjects;
 using Shared.Common.Filters;
-using Shared.Common.CustomFilters;
-using Shared.Common.Parameters;
 using System.Text.Json;
 using Shared.Client.Services;
-using Shared.Client.Services.Exceptions;
 using Shared.Common.Models;
 
 namespace Shared.Client.Proxies;

@@ -73,6 +73,30 @@ public static partial class HubConnectionExtensions
         }
     }
 
+    /// <summary>
+    /// The typed proxy of a hub interface over this connection; IApiHub is the one there is.
+    /// </summary>
+    public static T CreateHubProxy<T>(this HubConnection connection)
+    {
+        if (typeof(T) == typeof(IApiHub))
+        {
+            return (T)(object)new GeneratedIApiHub(connection);
+        }
+        throw new NotSupportedException($"{typeof(T)} is not a hub proxy type.");
+    }
+
+    /// <summary>
+    /// Routes the server's callbacks on this connection to receiver until the result is disposed.
+    /// </summary>
+    public static IDisposable Register<T>(this HubConnection connection, T receiver)
+    {
+        if (receiver is IApiHubClientAutoGen provider)
+        {
+            return new CallbackProviderRegistration(RegisterSharedInterfacesIApiHubClientAutoGen(connection, provider));
+        }
+        throw new NotSupportedException($"{typeof(T)} is not a hub receiver type.");
+    }
+
     private sealed partial class GeneratedIApiHub : IApiHub
     {
         /// <summary>

@@ -2,7 +2,6 @@ using Shared.Client.Interfaces;
 using Shared.Common;
 using Shared.Common.Entities;
 using Shared.Interfaces;
-using Shared.Interfaces.Abstractions;
 
 namespace Shared.Client.Services;
 

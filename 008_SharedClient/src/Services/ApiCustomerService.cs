@@ -1,6 +1,5 @@
 using Shared.Client.Interfaces;
 using Shared.Common;
-using Shared.Common.Common;
 using Shared.Common.Entities;
 using Shared.Common.Filters;
 using Shared.Common.ValueObjects;

@@ -3,7 +3,6 @@ using Shared.Common;
 using Shared.Common.Entities;
 using Shared.Common.Filters;
 using Shared.Common.ValueObjects;
-using Shared.Enums;
 using Shared.Events;
 using Shared.Events.Interfaces;
 using Shared.Interfaces;

@@ -2,7 +2,6 @@ using System.Net.Http.Headers;
 using Microsoft.Extensions.Logging;
 using NuGet.Versioning;
 using Shared.Client.Interfaces;
-using Shared.HttpClient;
 using Shared.Interfaces;
 
 namespace Shared.Client.Services;

@@ -1,12 +1,13 @@
 using Shared.Client.Interfaces;
 using Shared.Common.Entities;
+using Shared.Interfaces;
 
 namespace Shared.Client.Services;
 
 /// <summary>
-/// Read-only service for template screens; it implements no interface and raises no events.
+/// Read-only service for template screens; it raises no events.
 /// </summary>
-public class ApiTerminalTemplateScreenService
+public class ApiTerminalTemplateScreenService : ITerminalTemplateScreenService
 {
   private readonly IApiClient _apiClient;
 

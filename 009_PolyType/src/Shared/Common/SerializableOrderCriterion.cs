@@ -11,7 +11,7 @@ public class SerializableOrderCriterion
     public string PropertyPath { get; set; } = null!;
     public SortDirection Direction { get; set; }
 
-    public static SerializableOrderCriterion From<T>(OrderCriterion<T> criterion)
+    public static SerializableOrderCriterion FromOrderCriterion<T>(OrderCriterion<T> criterion)
     {
         var body = criterion.KeySelector.Body;
         if (body is UnaryExpression { NodeType: ExpressionType.Convert } convert)

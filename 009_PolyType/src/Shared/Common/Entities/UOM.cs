@@ -10,4 +10,5 @@ public class UOM : BaseDbEntity
     public Guid? UOMCategoryId { get; set; }
     public UOMCategory UOMCategory { get; set; } = null!;
     public decimal Factor { get; set; }
+    public bool IsSystemBaseUnit { get; set; }
 }

@@ -1,0 +1,32 @@
+using Shared.Common;
+using Shared.Common.Entities;
+using Shared.Common.ValueObjects;
+
+namespace Shared.Interfaces;
+
+public interface IHandlingUnitTypeService
+{
+    Task<List<HandlingUnitType>?> GetAllAsync(string[]? includes = null, bool includeDeleted = false);
+
+    Task<PaginatedResult<HandlingUnitType>?> GetPaginatedAsync(int pageNumber, int pageSize, string? search = null, string[]? includes = null);
+
+    Task<List<HandlingUnitType>?> GetUpdatedSinceAsync(DateTime dateTime, string[]? includes = null, bool includeDeleted = false);
+
+    Task<HandlingUnitType?> FindByIdAsync(Guid id, string[]? includes = null);
+
+    Task<HandlingUnitType?> GetFirstAsync(List<OrderCriterion<HandlingUnitType>>? orderCriteria = null, string[]? includes = null);
+
+    Task<HandlingUnitType?> GetLastAsync(List<OrderCriterion<HandlingUnitType>>? orderCriteria = null, string[]? includes = null);
+
+    Task<HandlingUnitType?> GetNextAsync(Guid currentId, List<OrderCriterion<HandlingUnitType>>? orderCriteria = null, string[]? includes = null);
+
+    Task<HandlingUnitType?> GetPreviousAsync(Guid currentId, List<OrderCriterion<HandlingUnitType>>? orderCriteria = null, string[]? includes = null);
+
+    Task<HandlingUnitType?> AddAsync(HandlingUnitType handlingUnitType);
+
+    Task<HandlingUnitType?> UpdateAsync(HandlingUnitType handlingUnitType);
+
+    Task<HandlingUnitType?> SaveAsync(HandlingUnitType handlingUnitType);
+
+    Task<bool> DeleteAsync(HandlingUnitType handlingUnitType);
+}

@@ -1,0 +1,8 @@
+using Shared.Common.Entities;
+
+namespace Shared.Interfaces;
+
+public interface IPackSpecMaterialService
+{
+    Task<List<PackSpecMaterial>> GetAllAsync(string[]? includes = null, bool includeDeleted = false);
+}

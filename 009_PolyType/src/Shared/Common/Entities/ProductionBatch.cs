@@ -13,4 +13,7 @@ public class ProductionBatch : BaseDbEntity
     public DateTime? StartedAt { get; set; }
     public DateTime? FinishedAt { get; set; }
     public DateTime? ConfirmedAt { get; set; }
+    public bool IsAwaitingConfirmation { get; set; }
+    public DateTime? FinishedProductsConfirmedAt { get; set; }
+    public DateTime? ByproductsConfirmedAt { get; set; }
 }

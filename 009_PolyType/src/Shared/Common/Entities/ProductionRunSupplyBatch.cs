@@ -12,4 +12,5 @@ public class ProductionRunSupplyBatch : BaseDbEntity
     public decimal Quantity { get; set; }
     public decimal CrackedQuantity { get; set; }
     public decimal DirtyQuantity { get; set; }
+    public DateTime? ConfirmedAt { get; set; }
 }

@@ -21,5 +21,23 @@ namespace Migrations.SqlServer.Data.Migrations
         public RenameOperationTypeToOperationTypeCodeInDocumentType()
         {
         }
+
+        /// <inheritdoc />
+        protected override void Up(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.RenameColumn(
+                name: "OperationType",
+                table: "DocumentTypes",
+                newName: "OperationTypeCode");
+        }
+
+        /// <inheritdoc />
+        protected override void Down(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.RenameColumn(
+                name: "OperationTypeCode",
+                table: "DocumentTypes",
+                newName: "OperationType");
+        }
     }
 }

@@ -7,6 +7,9 @@ using Shared.Data.DbContexts;
 
 namespace Migrations.Sqlite.Data.Migrations
 {
+    /// <inheritdoc />
+    [DbContext(typeof(AppDbContext))]
+    [Migration("20250506113204_MakeStockTrackingTypeNonNullableInInProduct")]
     public partial class MakeStockTrackingTypeNonNullableInInProduct : Migration
     {
         /// <summary>
@@ -15,6 +18,19 @@ namespace Migrations.Sqlite.Data.Migrations
         /// </summary>
         public MakeStockTrackingTypeNonNullableInInProduct()
         {
+        }
+
+        /// <inheritdoc />
+        protected override void Up(MigrationBuilder migrationBuilder)
+        {
+            // Sqlite cannot alter a column: the table is rebuilt with the column NOT NULL.
+            ProductsTableRebuild.Rebuild(migrationBuilder, ProductsTableRebuild.StockTrackingTypeColumn.Required);
+        }
+
+        /// <inheritdoc />
+        protected override void Down(MigrationBuilder migrationBuilder)
+        {
+            ProductsTableRebuild.Rebuild(migrationBuilder, ProductsTableRebuild.StockTrackingTypeColumn.Nullable);
         }
     }
 }

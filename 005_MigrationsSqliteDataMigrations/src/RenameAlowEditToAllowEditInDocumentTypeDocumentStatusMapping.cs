@@ -7,7 +7,26 @@ using Shared.Data.DbContexts;
 namespace Migrations.Sqlite.Data.Migrations
 {
     /// <inheritdoc />
+    [DbContext(typeof(AppDbContext))]
+    [Migration("20250616172210_RenameAlowEditToAllowEditInDocumentTypeDocumentStatusMapping")]
     public partial class RenameAlowEditToAllowEditInDocumentTypeDocumentStatusMapping : Migration
     {
+        /// <inheritdoc />
+        protected override void Up(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.RenameColumn(
+                name: "AlowEdit",
+                table: "DocumentTypeDocumentStatusMappings",
+                newName: "AllowEdit");
+        }
+
+        /// <inheritdoc />
+        protected override void Down(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.RenameColumn(
+                name: "AllowEdit",
+                table: "DocumentTypeDocumentStatusMappings",
+                newName: "AlowEdit");
+        }
     }
 }

@@ -19,5 +19,23 @@ namespace Migrations.Sqlite.Data.Migrations
         public RenameOperationTypeToOperationTypeCodeInDocumentType()
         {
         }
+
+        /// <inheritdoc />
+        protected override void Up(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.RenameColumn(
+                name: "OperationType",
+                table: "DocumentTypes",
+                newName: "OperationTypeCode");
+        }
+
+        /// <inheritdoc />
+        protected override void Down(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.RenameColumn(
+                name: "OperationTypeCode",
+                table: "DocumentTypes",
+                newName: "OperationType");
+        }
     }
 }

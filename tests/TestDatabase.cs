@@ -1,0 +1,47 @@
+using Microsoft.Data.Sqlite;
+using Microsoft.EntityFrameworkCore;
+using Shared.Common.Entities;
+using Shared.Data.DbContexts;
+using Shared.DB.Repositories;
+
+namespace Tests;
+
+/// <summary>
+/// A temporary Sqlite file that the migration chain brought from empty to the current model.
+/// </summary>
+public sealed class TestDatabase : IDisposable
+{
+    public string FilePath { get; } = Path.Combine(Path.GetTempPath(), $"enterprise-test-{Guid.NewGuid():N}.db");
+
+    public TestDatabase()
+    {
+        using var context = CreateContext();
+        context.Database.Migrate();
+    }
+
+    public string ConnectionString => $"Data Source={FilePath};Pooling=False";
+
+    public AppDbContext CreateContext()
+    {
+        var builder = new DbContextOptionsBuilder<AppDbContext>();
+        AppDbContext.Configure(builder, AppDbContext.SqliteProvider, ConnectionString);
+        return new AppDbContext(builder.Options);
+    }
+
+    public Repository<T> Repository<T>() where T : BaseDbEntity => new(CreateContext());
+
+    /// <summary>
+    /// The id of the seeded reference row of type T with the given code.
+    /// </summary>
+    public Guid Seeded<T>(Func<T, string> code, string value) where T : BaseDbEntity
+    {
+        using var context = CreateContext();
+        return context.Set<T>().AsEnumerable().Single(e => code(e) == value).Id!.Value;
+    }
+
+    public void Dispose()
+    {
+        SqliteConnection.ClearAllPools();
+        File.Delete(FilePath);
+    }
+}

@@ -16,19 +16,6 @@ public class DomainServiceTests : IDisposable
         return new DBDocumentService(context, new Repository<Document>(context), new EntityEventStore());
     }
 
-    private async Task<Product> AddProductAsync(string reference)
-    {
-        var context = _database.CreateContext();
-        return await new DBProductService(context, new Repository<Product>(context), new EntityEventStore()).AddAsync(new Product
-        {
-            Reference = reference, Name = reference, Description = reference, Code = reference,
-            ProductTypeId = _database.Seeded<ProductType>(t => t.Code, "packagingmaterial"),
-            UOMId = _database.Seeded<UOM>(u => u.Code, "un"),
-            ActivityStatusId = _database.Seeded<ActivityStatus>(s => s.Code, ActivityStatus.ActiveCode),
-            StockTrackingTypeId = _database.Seeded<StockTrackingType>(t => t.Code, "none")
-        });
-    }
-
     private Document NewDocument(string type, Guid productId, decimal quantity, Guid? origin, Guid? destination) => new()
     {
         Date = DateTime.UtcNow,
@@ -64,7 +51,7 @@ public class DomainServiceTests : IDisposable
     [Fact]
     public async Task A_saved_document_is_numbered_in_its_series_starts_as_draft_and_moves_only_to_allowed_statuses()
     {
-        var product = await AddProductAsync("CX-30");
+        var product = await _database.AddProductAsync("CX-30");
         var first = (await Documents().SaveDocumentAsync(NewDocument("receipt", product.Id!.Value, 10, null, null)))!;
         var second = (await Documents().SaveDocumentAsync(NewDocument("receipt", product.Id!.Value, 5, null, null)))!;
 
@@ -84,7 +71,7 @@ public class DomainServiceTests : IDisposable
     [Fact]
     public async Task Inventory_sums_what_allocations_move_into_and_out_of_locations()
     {
-        var product = await AddProductAsync("CX-30");
+        var product = await _database.AddProductAsync("CX-30");
         var warehouse = await _database.Repository<Location>().AddAsync(new Location { Code = "A", Name = "Armazém", LocationTypeId = _database.Seeded<LocationType>(t => t.Code, "warehouse") });
         var dock = await _database.Repository<Location>().AddAsync(new Location { Code = "C", Name = "Cais", LocationTypeId = _database.Seeded<LocationType>(t => t.Code, "warehouse") });
         await Documents().SaveDocumentAsync(NewDocument("receipt", product.Id!.Value, 100, null, warehouse.Id));

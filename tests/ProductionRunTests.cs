@@ -16,20 +16,11 @@ public class ProductionRunTests : IDisposable
         return new DBProductionRunService(context, new Repository<ProductionRun>(context), new EntityEventStore());
     }
 
-    private async Task<Product> AddProductAsync(string reference) => await _database.Repository<Product>().AddAsync(new Product
-    {
-        Reference = reference, Name = reference, Description = reference, Code = reference,
-        ProductTypeId = _database.Seeded<ProductType>(t => t.Code, "egg"),
-        UOMId = _database.Seeded<UOM>(u => u.Code, "un"),
-        ActivityStatusId = _database.Seeded<ActivityStatus>(s => s.Code, ActivityStatus.ActiveCode),
-        StockTrackingTypeId = _database.Seeded<StockTrackingType>(t => t.Code, "none")
-    });
-
     [Fact]
     public async Task Boxes_are_counted_and_confirmed_on_the_current_batch_and_a_finished_batch_opens_the_next()
     {
         var grader = await _database.Repository<EggGrader>().AddAsync(new EggGrader { Code = "G1", Name = "Moba", EggGraderTypeId = _database.Seeded<EggGraderType>(t => t.Code, "standard") });
-        var product = await AddProductAsync("OVO-M");
+        var product = await _database.AddProductAsync("OVO-M");
         var graderProduct = await _database.Repository<EggGraderProduct>().AddAsync(new EggGraderProduct { EggGraderId = grader.Id, ProductId = product.Id, GTIN = "05601234567897" });
         var run = await Runs().AddAsync(new ProductionRun { Code = "P1", EggGraderId = grader.Id, ProductionDate = DateTime.UtcNow.Date });
         Assert.True(await Runs().IsEggGraderCommittedAsync(grader.Id!.Value));
@@ -63,9 +54,9 @@ public class ProductionRunTests : IDisposable
     [Fact]
     public async Task Packaging_material_needed_for_a_quantity_is_set_against_the_location_stock()
     {
-        var egg = await AddProductAsync("OVO-L");
-        var tray = await AddProductAsync("TAB-30");
-        var pallet = await AddProductAsync("PAL");
+        var egg = await _database.AddProductAsync("OVO-L");
+        var tray = await _database.AddProductAsync("TAB-30");
+        var pallet = await _database.AddProductAsync("PAL");
         var packSpec = await _database.Repository<PackSpec>().AddAsync(new PackSpec
         {
             Code = "PS1", Name = "Tabuleiros",

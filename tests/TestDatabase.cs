@@ -39,6 +39,18 @@ public sealed class TestDatabase : IDisposable
         return context.Set<T>().AsEnumerable().Single(e => code(e) == value).Id!.Value;
     }
 
+    /// <summary>
+    /// An active product of the seeded type, counted in units.
+    /// </summary>
+    public Task<Product> AddProductAsync(string reference, string productTypeCode = "egg") => Repository<Product>().AddAsync(new Product
+    {
+        Reference = reference, Name = reference, Description = reference, Code = reference,
+        ProductTypeId = Seeded<ProductType>(t => t.Code, productTypeCode),
+        UOMId = Seeded<UOM>(u => u.Code, "un"),
+        ActivityStatusId = Seeded<ActivityStatus>(s => s.Code, ActivityStatus.ActiveCode),
+        StockTrackingTypeId = Seeded<StockTrackingType>(t => t.Code, "none")
+    });
+
     public void Dispose()
     {
         SqliteConnection.ClearAllPools();

@@ -11,6 +11,7 @@ using Shared.Services;
 using NuGet.Versioning;
 using Velopack;
 using Velopack.Locators;
+using SemanticVersion = NuGet.Versioning.SemanticVersion;
 using EFCoreSecondLevelCacheInterceptor;
 using System.Security.Cryptography;
 using System.Collections.Concurrent;
@@ -317,9 +318,9 @@ public class ApiHub : Hub<IApiHubClient>, IApiHub
 
             if (version is null)
             {
-                version = asset.Version;
+                version = SemanticVersion.Parse(asset.Version.ToString());
             }
-            else if (version != asset.Version)
+            else if (version != SemanticVersion.Parse(asset.Version.ToString()))
             {
                 return null;
             }
@@ -336,7 +337,7 @@ public class ApiHub : Hub<IApiHubClient>, IApiHub
             _logger.LogInformation("ApplyServerUpdateAsync (" + version.ToString() + ") - asset is null");
             return false;
         }
-        if (asset.Version != version)
+        if (SemanticVersion.Parse(asset.Version.ToString()) != version)
         {
             _logger.LogInformation("ApplyServerUpdateAsync (" + version.ToString() + ") - version mismatch: " + asset.Version.ToString());
             return false;

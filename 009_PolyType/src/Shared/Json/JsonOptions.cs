@@ -12,6 +12,9 @@ public static class JsonOptions
     {
         // Entity graphs point back at their parents (a line at its document, and so on).
         options.ReferenceHandler = ReferenceHandler.IgnoreCycles;
+        // Names stay as declared: Product has both Uom and UOM.
+        options.PropertyNamingPolicy = null;
+        options.PropertyNameCaseInsensitive = false;
         options.Converters.Add(new OrderCriterionJsonConverterFactory());
         options.Converters.Add(new SemanticVersionJsonConverter());
         return options;

@@ -1,0 +1,84 @@
+using Shared.Client.Services;
+using Shared.Common.Entities;
+using Shared.Common.ValueObjects;
+using Shared.DB.Services;
+using Shared.Events;
+using Shared.Events.Services;
+
+namespace Tests;
+
+public class ServerHubTests : IAsyncLifetime
+{
+    private readonly TestServer _server = new();
+
+    public Task InitializeAsync() => Task.CompletedTask;
+
+    public async Task DisposeAsync() => await _server.DisposeAsync();
+
+    [Fact]
+    public async Task A_vehicle_added_by_one_client_is_found_paged_navigated_and_announced_to_another()
+    {
+        var otherEvents = new EntityEventStore();
+        var created = new TaskCompletionSource<Vehicle>();
+        otherEvents.RegisterHandler<EntityCreatedEvent<Vehicle>>(e => created.TrySetResult(e.Entity));
+        (await _server.ConnectAsync()).Register(new Shared.Client.Hubs.BaseApiHubClient(otherEvents));
+        var vehicles = new ApiVehicleService(await _server.ConnectAsync(), new EntityEventStore());
+
+        var van = (await vehicles.AddAsync(new Vehicle { LicensePlate = "AA-01-AA", Model = "Van", Color = "white", NumberOfSeats = 3 }))!;
+        var car = (await vehicles.AddAsync(new Vehicle { LicensePlate = "BB-02-BB", Model = "Car", Color = "red", NumberOfSeats = 5 }))!;
+
+        Assert.Equal("Van", (await vehicles.FindByLicensePlateAsync("AA-01-AA"))?.Model);
+        var page = await vehicles.GetPaginatedAsync(1, 10, "bb");
+        Assert.Equal(car.Id, Assert.Single(page.Items).Id);
+        List<OrderCriterion<Vehicle>> bySeatsDescending = [new(v => v.NumberOfSeats, SortDirection.Descending)];
+        Assert.Equal(van.Id, (await vehicles.GetNextAsync(car.Id!.Value, bySeatsDescending))?.Id);
+        Assert.Equal(car.Id, (await vehicles.GetFirstAsync(bySeatsDescending))?.Id);
+        Assert.Equal("AA-01-AA", (await created.Task.WaitAsync(TimeSpan.FromSeconds(10))).LicensePlate);
+    }
+
+    [Fact]
+    public async Task A_terminal_that_connects_is_listed_and_announced_to_the_others()
+    {
+        var terminal = await _server.Database.Repository<Terminal>().AddAsync(new Terminal { Code = "T1", Name = "Cais 1", TerminalTypeId = _server.Database.Seeded<TerminalType>(t => t.Code, "barnentry") });
+        var events = new EntityEventStore();
+        var connected = new TaskCompletionSource<Terminal>();
+        events.RegisterHandler<TerminalConnectedEvent>(e => connected.TrySetResult(e.Terminal));
+        var watcher = await _server.ConnectAsync();
+        watcher.Register(new Shared.Client.Hubs.BaseApiHubClient(events));
+
+        await _server.ConnectAsync(terminal.Id);
+
+        Assert.Equal("T1", (await connected.Task.WaitAsync(TimeSpan.FromSeconds(10))).Code);
+        Assert.Equal([terminal.Id!.Value], await new ApiHubService(watcher).GetConnectedTerminalIdsAsync());
+    }
+
+    [Fact]
+    public async Task Users_log_in_by_password_and_by_PIN()
+    {
+        await _server.Database.Repository<User>().AddAsync(new User { UserName = "ana", Name = "Ana", PasswordHash = DBAuthService.HashPassword("s3gredo"), PinCode = "4321" });
+        var auth = new ApiAuthService(await _server.ConnectAsync());
+
+        Assert.Equal("ana", (await auth.Login("ana", "s3gredo")).User?.UserName);
+        Assert.False((await auth.Login("ana", "errada")).Success);
+        Assert.Equal("Ana", (await auth.LoginWithPinCode("4321")).User?.Name);
+    }
+
+    [Fact]
+    public async Task The_barcode_processor_finds_a_product_by_packaging_GTIN_and_a_handling_unit_by_its_label()
+    {
+        var product = await _server.Database.AddProductAsync("OVO-L");
+        await _server.Database.Repository<ProductPackaging>().AddAsync(new ProductPackaging { ProductId = product.Id, GTIN = "15601234567897", Quantity = 30 });
+        await _server.Database.Repository<HandlingUnit>().AddAsync(new HandlingUnit { HandlingUnitIdentifier = "356012345678901234", HandlingUnitTypeId = _server.Database.Seeded<HandlingUnitType>(t => t.Code, HandlingUnitType.PalletCode) });
+        var client = await _server.ConnectAsync();
+        var processor = new BarcodeProcessor(new GS1Encoder(), new ApiHandlingUnitService(client, new EntityEventStore()), new ApiProductService(client, new EntityEventStore()));
+        await processor.InitializeAsync();
+
+        var scan = await processor.ProcessOutgoing("]C1011560123456789710LOTE7\u001D15270131");
+        Assert.Equal((BarcodeType.GS1, product.Id, "LOTE7"), (scan.BarcodeType, scan.Product?.Id, scan.Gs1Data?.BatchOrLot));
+        Assert.Equal(new DateTime(2027, 1, 31), scan.Gs1Data?.BestBeforeDate);
+
+        var label = await processor.ProcessOutgoing("356012345678901234");
+        Assert.Equal((BarcodeType.HandlingUnit, "356012345678901234"), (label.BarcodeType, label.HandlingUnit?.HandlingUnitIdentifier));
+        Assert.Equal(BarcodeType.Unknown, (await processor.ProcessOutgoing("NADA")).BarcodeType);
+    }
+}

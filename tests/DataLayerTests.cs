@@ -108,7 +108,7 @@ public class DataLayerTests : IDisposable
         var stored = (await Vehicles().FindByIdAsync(server.Id.Value))!;
         Assert.Equal(("Truck", created, created.AddDays(3)), (stored.Model, stored.CreatedAt, stored.UpdatedAt));
         Assert.Null(await Vehicles().FindByIdAsync(deleted.Id.Value));
-        Assert.Equal(created.AddDays(3), await Vehicles().GetLastUpdatedAtAsync());
+        Assert.Equal(created.AddDays(3), await _database.Repository<Vehicle>().GetLastUpdatedAtAsync());
     }
 
     public void Dispose() => _database.Dispose();

@@ -2,7 +2,6 @@ using Microsoft.Extensions.Logging.Abstractions;
 using NuGet.Versioning;
 using Shared.Client.Services;
 using Shared.Common.Enums;
-using Shared.Interfaces;
 
 namespace Tests;
 
@@ -46,7 +45,7 @@ public class ReleaseTests : IAsyncLifetime
     public async Task A_client_downloads_the_newest_package_of_its_application_from_the_endpoint()
     {
         Publish(ApplicationType.BarnEntry, "2.0.0", "2.1.0");
-        var client = new AppHelper(Directory.CreateTempSubdirectory("enterprise-client-").FullName);
+        using var client = new TestAppHelper();
         var release = new ApiReleaseService(client, await _server.ConnectAsync(), NullLogger<ApiReleaseService>.Instance);
         var reported = new List<int>();
 
@@ -55,23 +54,10 @@ public class ReleaseTests : IAsyncLifetime
         Assert.Equal(Path.Join(client.PermanentDirectory, "packages", "BarnEntry-2.1.0-full.nupkg"), path);
         Assert.Equal([1, 2, 3, 4], File.ReadAllBytes(path));
         Assert.Equal(100, reported.Last());
-        Directory.Delete(client.PermanentDirectory, true);
     }
 
     private sealed class SyncProgress(Action<int> report) : IProgress<int>
     {
         public void Report(int value) => report(value);
-    }
-
-    private sealed class AppHelper(string directory) : IAppHelperService
-    {
-        public string PermanentDirectory => directory;
-        public string BaseDirectory => directory;
-        public string TempDirectory => directory;
-        public string UpdatesDirectory => directory;
-        public string Environment => "Test";
-        public bool IsInstalled => false;
-        public SemanticVersion? RuntimeVersion => new(1, 0, 0);
-        public ApplicationType ApplicationType => ApplicationType.BarnEntry;
     }
 }

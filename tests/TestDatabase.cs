@@ -13,13 +13,16 @@ public sealed class TestDatabase : IDisposable
 {
     public string FilePath { get; } = Path.Combine(Path.GetTempPath(), $"enterprise-test-{Guid.NewGuid():N}.db");
 
-    public TestDatabase()
+    private readonly bool _foreignKeys;
+
+    public TestDatabase(bool foreignKeys = true)
     {
+        _foreignKeys = foreignKeys;
         using var context = CreateContext();
         context.Database.Migrate();
     }
 
-    public string ConnectionString => $"Data Source={FilePath};Pooling=False";
+    public string ConnectionString => $"Data Source={FilePath};Pooling=False;Foreign Keys={_foreignKeys}";
 
     public AppDbContext CreateContext()
     {

@@ -85,23 +85,6 @@ public abstract class DBBaseEntityService<T> where T : BaseDbEntity
         return result;
     }
 
-    /// <summary>
-    /// When the newest row of the table, deleted ones included, was last written; null when empty.
-    /// </summary>
-    public Task<DateTime?> GetLastUpdatedAtAsync()
-        => _repository.GetLastUpdatedAtAsync();
-
     public Task<List<T>> SyncManyAsync(List<T> entities)
         => _repository.SyncManyAsync(entities);
-
-    /// <summary>
-    /// Writes the whole table as another database gave it: rows the list lacks are marked deleted.
-    /// </summary>
-    public async Task<List<T>> SyncAllAsync(List<T> entities)
-    {
-        var ids = entities.Select(e => e.Id).ToHashSet();
-        var missing = (await _repository.GetAllAsync()).Where(e => !ids.Contains(e.Id)).ToList();
-        missing.ForEach(e => e.IsDeleted = true);
-        return await _repository.SyncManyAsync([.. entities, .. missing]);
-    }
 }

@@ -11,11 +11,19 @@ namespace BarnEntry.Hubs;
 public class ApiHubClient : Shared.Client.Hubs.BaseApiHubClient
 {
     private readonly DBSyncManager _dbSyncManager;
+    private readonly PrintManager _printManager;
 
-    public ApiHubClient(IEntityEventStore entityEventStore, DBSyncManager dbSyncManager) : base(entityEventStore)
+    public ApiHubClient(IEntityEventStore entityEventStore, DBSyncManager dbSyncManager, PrintManager printManager) : base(entityEventStore)
     {
         _dbSyncManager = dbSyncManager;
+        _printManager = printManager;
     }
+
+    public override Task<bool> Terminal_PrintPalletLabelsAsync(Guid documentId, string printer, string reportId, int numCopies, List<string>? handlingUnitIdentifiers)
+        => _printManager.PrintAsync(documentId, printer, reportId, numCopies, handlingUnitIdentifiers);
+
+    public override Task<bool> Terminal_PrintDocumentAsync(Guid documentId, string printer, string reportId, int numCopies)
+        => _printManager.PrintAsync(documentId, printer, reportId, numCopies);
 
     /// <summary>
     /// Every handler awaits the sync first and calls base last; reversing the order would let

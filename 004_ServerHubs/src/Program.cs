@@ -1,6 +1,8 @@
 using EFCoreSecondLevelCacheInterceptor;
 using Microsoft.Data.Sqlite;
 using Microsoft.EntityFrameworkCore;
+using MudBlazor.Services;
+using Server.Components;
 using Server.Hubs;
 using Server.Services;
 using Shared.Client.Services;
@@ -15,6 +17,8 @@ using Velopack;
 VelopackApp.Build().Run();
 
 var builder = WebApplication.CreateBuilder(args);
+// MudBlazor's styles and scripts are served from the build output in every environment.
+builder.WebHost.UseStaticWebAssets();
 
 var provider = builder.Configuration["Database:Provider"] ?? AppDbContext.SqliteProvider;
 var connectionString = builder.Configuration["Database:ConnectionString"]!;
@@ -32,6 +36,8 @@ builder.Services.AddSingleton<VelopackService>();
 builder.Services.AddMemoryCache();
 builder.Services.AddSingleton<IEFCacheServiceProvider, EFMemoryCacheServiceProvider>();
 builder.Services.AddSignalR().AddJsonProtocol(options => JsonOptions.Configure(options.PayloadSerializerOptions));
+builder.Services.AddRazorComponents().AddInteractiveServerComponents();
+builder.Services.AddMudServices();
 
 var app = builder.Build();
 
@@ -41,6 +47,11 @@ using (var scope = app.Services.CreateScope())
 }
 
 app.MapHub<ApiHub>(ApiClient.HubPath);
+
+// The example page of the dialogs.
+app.UseAntiforgery();
+app.MapStaticAssets();
+app.MapRazorComponents<App>().AddInteractiveServerRenderMode();
 
 // The newest update package of an application, as ApiReleaseService.DownloadApplicationUpdate
 // fetches it.

@@ -2,7 +2,6 @@ using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Web;
 using Microsoft.JSInterop;
 using MudBlazor;
-using Shared.Client.Events;
 using Shared.Common;
 using Shared.Common.Entities;
 using Shared.Common.Filters;

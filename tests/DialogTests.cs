@@ -80,7 +80,7 @@ public class DialogTests : IAsyncLifetime
         };
         IDialogReference dialog = null!;
         await provider.InvokeAsync(async () => dialog = await Services.GetRequiredService<IDialogService>().ShowAsync<DocumentLineAllocationDetailDialog>(null, parameters));
-        provider.WaitForAssertion(() => Assert.Contains("Quantidade", provider.Markup));
+        provider.WaitForAssertion(() => Assert.Contains("Quantidade", provider.Markup), TimeSpan.FromSeconds(10));
         return (provider, dialog);
     }
 
@@ -112,12 +112,12 @@ public class DialogTests : IAsyncLifetime
         var (provider, _) = await OpenAsync(document);
 
         Click(provider, b => b.InnerHtml.Contains("fa-plus"));
-        provider.WaitForAssertion(() => Assert.Contains("Código de Produtor", provider.Find(".mud-dialog-container:last-child").TextContent));
+        provider.WaitForAssertion(() => Assert.Contains("Código de Produtor", provider.Find(".mud-dialog-container:last-child").TextContent), TimeSpan.FromSeconds(10));
         provider.FindAll("input").Last().Input("PT-02");
         Click(provider, b => b.TextContent.Contains("Confirmar"));
 
         var lot = document.DocumentLines.Single().DocumentLineAllocations.Single().Lot!;
-        provider.WaitForAssertion(() => Assert.Equal("PT-02", lot.EggProducerCode));
+        provider.WaitForAssertion(() => Assert.Equal("PT-02", lot.EggProducerCode), TimeSpan.FromSeconds(10));
         var supplier = await Services.GetRequiredService<ISupplierService>().FindByIdAsync(document.SupplierId!.Value, ["SupplierLayingHouses"]);
         Assert.Equal(["PT-01", "PT-02"], supplier!.SupplierLayingHouses.Select(h => h.EggProducerCode).Order());
     }

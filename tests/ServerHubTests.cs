@@ -49,7 +49,8 @@ public class ServerHubTests : IAsyncLifetime
         await _server.ConnectAsync(terminal.Id);
 
         Assert.Equal("T1", (await connected.Task.WaitAsync(TimeSpan.FromSeconds(10))).Code);
-        Assert.Equal([terminal.Id!.Value], await new ApiHubService(watcher).GetConnectedTerminalIdsAsync());
+        // The hub keeps its connections in a static map, which the other servers of this test run share.
+        Assert.Contains(terminal.Id!.Value, (await new ApiHubService(watcher).GetConnectedTerminalIdsAsync())!);
     }
 
     [Fact]

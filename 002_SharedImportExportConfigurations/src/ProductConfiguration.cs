@@ -36,7 +36,7 @@ public class ProductConfiguration : MappingConfiguration<Product>
     /// The includes must stay in step with the selectors above, which read ProductType, UOM and
     /// ActivityStatus.
     /// </summary>
-    public override async Task<List<Product>> GetAll() => await _productService.GetAllAsync(null, "ProductType", "UOM", "ActivityStatus");
+    public override async Task<List<Product>> GetAll() => await _productService.GetAllAsync(null, ["ProductType", "UOM", "ActivityStatus"]) ?? [];
 
     /// <summary>
     /// Returns no existing record for any row, whatever the row holds.

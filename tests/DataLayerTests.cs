@@ -111,5 +111,19 @@ public class DataLayerTests : IDisposable
         Assert.Equal(created.AddDays(3), await _database.Repository<Vehicle>().GetLastUpdatedAtAsync());
     }
 
+    [Fact]
+    public async Task A_new_referenced_row_is_added_with_its_owner_and_the_key_points_at_it()
+    {
+        var customer = await _database.Repository<Customer>().AddAsync(new Customer
+        {
+            Code = "C1", Name = "Mercearia",
+            CustomerAddresses = [new() { Address = new Address { Street = "Rua Direita, 1" } }]
+        });
+
+        var address = Assert.Single(await _database.Repository<Address>().GetAllAsync());
+        var stored = (await _database.Repository<Customer>().FindByIdAsync(customer.Id!.Value, ["CustomerAddresses.Address"]))!;
+        Assert.Equal(("Rua Direita, 1", address.Id), (address.Street, Assert.Single(stored.CustomerAddresses).AddressId));
+    }
+
     public void Dispose() => _database.Dispose();
 }

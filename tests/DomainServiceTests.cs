@@ -69,6 +69,32 @@ public class DomainServiceTests : IDisposable
     }
 
     [Fact]
+    public async Task A_status_id_set_on_a_document_loaded_with_its_old_status_is_saved()
+    {
+        var product = await _database.AddProductAsync("CX-30");
+        var saved = (await Documents().SaveDocumentAsync(NewDocument("receipt", product.Id!.Value, 10, null, null)))!;
+
+        saved.DocumentStatusId = _database.Seeded<DocumentStatus>(s => s.Code, "confirmed");
+        var confirmed = (await Documents().SaveDocumentAsync(saved))!;
+
+        Assert.Equal("confirmed", confirmed.DocumentStatus.Code);
+    }
+
+    [Fact]
+    public async Task Synced_documents_are_answered_with_their_lines_and_allocations()
+    {
+        var product = await _database.AddProductAsync("CX-30");
+        var document = NewDocument("receipt", product.Id!.Value, 10, null, null);
+        (document.Id, document.Code) = (Guid.NewGuid(), "T1/1");
+        document.DocumentLines[0].Id = Guid.NewGuid();
+        document.DocumentLines[0].DocumentLineAllocations[0].Id = Guid.NewGuid();
+
+        var synced = Assert.Single(await Documents().SyncManyAsync([document]));
+
+        Assert.Single(Assert.Single(synced.DocumentLines).DocumentLineAllocations);
+    }
+
+    [Fact]
     public async Task Inventory_sums_what_allocations_move_into_and_out_of_locations()
     {
         var product = await _database.AddProductAsync("CX-30");

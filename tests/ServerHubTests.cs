@@ -1,7 +1,6 @@
 using Shared.Client.Services;
 using Shared.Common.Entities;
 using Shared.Common.ValueObjects;
-using Shared.DB.Services;
 using Shared.Events;
 using Shared.Events.Services;
 
@@ -54,14 +53,20 @@ public class ServerHubTests : IAsyncLifetime
     }
 
     [Fact]
-    public async Task Users_log_in_by_password_and_by_PIN()
+    public async Task Users_given_a_password_through_the_hub_log_in_by_it_and_by_PIN()
     {
-        await _server.Database.Repository<User>().AddAsync(new User { UserName = "ana", Name = "Ana", PasswordHash = DBAuthService.HashPassword("s3gredo"), PinCode = "4321" });
-        var auth = new ApiAuthService(await _server.ConnectAsync());
+        var client = await _server.ConnectAsync();
+        var users = new ApiUserService(client, new EntityEventStore());
+        var user = (await users.AddAsync(new User { UserName = "ana", Name = "Ana", Password = "s3gredo", PinCode = "4321" }))!;
+        var auth = new ApiAuthService(client);
 
         Assert.Equal("ana", (await auth.Login("ana", "s3gredo")).User?.UserName);
         Assert.False((await auth.Login("ana", "errada")).Success);
         Assert.Equal("Ana", (await auth.LoginWithPinCode("4321")).User?.Name);
+        user.Password = "n0va";
+        await users.UpdateAsync(user);
+        Assert.True((await auth.Login("ana", "n0va")).Success);
+        Assert.False((await auth.Login("ana", "s3gredo")).Success);
     }
 
     [Fact]
@@ -70,9 +75,7 @@ public class ServerHubTests : IAsyncLifetime
         var product = await _server.Database.AddProductAsync("OVO-L");
         await _server.Database.Repository<ProductPackaging>().AddAsync(new ProductPackaging { ProductId = product.Id, GTIN = "15601234567897", Quantity = 30 });
         await _server.Database.Repository<HandlingUnit>().AddAsync(new HandlingUnit { HandlingUnitIdentifier = "356012345678901234", HandlingUnitTypeId = _server.Database.Seeded<HandlingUnitType>(t => t.Code, HandlingUnitType.PalletCode) });
-        var client = await _server.ConnectAsync();
-        var processor = new BarcodeProcessor(new GS1Encoder(), new ApiHandlingUnitService(client, new EntityEventStore()), new ApiProductService(client, new EntityEventStore()));
-        await processor.InitializeAsync();
+        var processor = await ProcessorAsync();
 
         var scan = await processor.ProcessOutgoing("]C1011560123456789710LOTE7\u001D15270131");
         Assert.Equal((BarcodeType.GS1, product.Id, "LOTE7"), (scan.BarcodeType, scan.Product?.Id, scan.Gs1Data?.BatchOrLot));
@@ -81,5 +84,29 @@ public class ServerHubTests : IAsyncLifetime
         var label = await processor.ProcessOutgoing("356012345678901234");
         Assert.Equal((BarcodeType.HandlingUnit, "356012345678901234"), (label.BarcodeType, label.HandlingUnit?.HandlingUnitIdentifier));
         Assert.Equal(BarcodeType.Unknown, (await processor.ProcessOutgoing("NADA")).BarcodeType);
+    }
+
+    [Fact]
+    public async Task Plain_product_codes_that_split_into_identifiers_are_looked_up_not_read_as_GS1()
+    {
+        var byBarcode = await _server.Database.AddProductAsync("9789722012345");
+        var byReference = await _server.Database.AddProductAsync("10OVOS");
+        byReference.Code = "OVOS-10";
+        await _server.Database.Repository<Product>().UpdateAsync(byReference);
+        var processor = await ProcessorAsync();
+
+        var barcode = await processor.ProcessOutgoing("9789722012345");
+        Assert.Equal((BarcodeType.ProductBarcode, byBarcode.Id), (barcode.BarcodeType, barcode.Product?.Id));
+        var reference = await processor.ProcessOutgoing("10OVOS");
+        Assert.Equal((BarcodeType.ProductReference, byReference.Id), (reference.BarcodeType, reference.Product?.Id));
+        Assert.Equal(BarcodeType.Unknown, (await processor.ProcessOutgoing("9999999999999")).BarcodeType);
+    }
+
+    private async Task<BarcodeProcessor> ProcessorAsync()
+    {
+        var client = await _server.ConnectAsync();
+        var processor = new BarcodeProcessor(new GS1Encoder(), new ApiHandlingUnitService(client, new EntityEventStore()), new ApiProductService(client, new EntityEventStore()));
+        await processor.InitializeAsync();
+        return processor;
     }
 }

@@ -159,6 +159,8 @@ public class DBDocumentService : DBBaseEntityService<Document>, IDocumentService
 
         var lines = documents.SelectMany(d => d.DocumentLines).ToList();
         var allocations = lines.SelectMany(l => l.DocumentLineAllocations).ToList();
+        var documentLines = documents.ToDictionary(d => d, d => d.DocumentLines);
+        var lineAllocations = lines.ToDictionary(l => l, l => l.DocumentLineAllocations);
         documents.ForEach(d => d.DocumentLines = []);
         lines.ForEach(l => l.DocumentLineAllocations = []);
 
@@ -166,6 +168,9 @@ public class DBDocumentService : DBBaseEntityService<Document>, IDocumentService
         await new Repository<DocumentLine>(_dbContext).SyncManyAsync(lines);
         await new Repository<DocumentLineAllocation>(_dbContext).SyncManyAsync(allocations);
         await transaction.CommitAsync();
+
+        documents.ForEach(d => d.DocumentLines = documentLines[d]);
+        lines.ForEach(l => l.DocumentLineAllocations = lineAllocations[l]);
 
         return documents;
     }

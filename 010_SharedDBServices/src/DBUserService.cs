@@ -16,6 +16,20 @@ public class DBUserService : DBBaseEntityService<User>, IUserService
     {
     }
 
+    public override Task<User> AddAsync(User entity) => base.AddAsync(HashPassword(entity));
+
+    public override Task<User> UpdateAsync(User entity) => base.UpdateAsync(HashPassword(entity));
+
+    /// <summary>
+    /// A password the caller set is kept only as its hash.
+    /// </summary>
+    private static User HashPassword(User user)
+    {
+        if (user.Password is not null)
+            (user.PasswordHash, user.Password) = (DBAuthService.HashPassword(user.Password), null);
+        return user;
+    }
+
     public Task<User?> FindByUsernameAsync(string username, string[]? includes = null)
         => _repository.FindByAsync(e => e.UserName, username, includes);
 

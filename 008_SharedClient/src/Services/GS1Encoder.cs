@@ -54,6 +54,11 @@ public partial class GS1Encoder : IGS1Encoder
             await InitializeAsync();
 
         var text = barcodeText.Trim();
+        // Plain text, with no brackets, symbology identifier or leading group separator, is GS1
+        // only when it begins with an SSCC or a GTIN; else a product code could read as GS1.
+        bool marked = text.StartsWith('(') || text.StartsWith(']') || text.StartsWith(GroupSeparator);
+        if (!marked && !(text.StartsWith("00") || text.StartsWith("01") || text.StartsWith("02")))
+            return [];
         // A symbology identifier (]C1 GS1-128, ]d2 DataMatrix, ]Q3 QR, ]e0 DataBar) only says
         // that GS1 data follows.
         if (text.Length >= 3 && text[0] == ']')

@@ -14,7 +14,7 @@ namespace Shared.DB.Repositories;
 /// <summary>
 /// The generic table of an entity. Queries do not track; a save attaches the entity with its child
 /// collections, and its references only by their foreign keys, so related rows are never written
-/// through them.
+/// through them, unless they are new.
 /// </summary>
 public class Repository<T>(AppDbContext dbContext) : IRepository<T> where T : BaseDbEntity
 {
@@ -185,13 +185,19 @@ public class Repository<T>(AppDbContext dbContext) : IRepository<T> where T : Ba
         }
     }
 
-    private static void DetachReferences(object entity, IEntityType entityType)
+    /// <summary>
+    /// Cuts the references to their foreign keys: a new referenced row (no Id) is added first, and
+    /// a key that the caller set stands over the reference's.
+    /// </summary>
+    private void DetachReferences(object entity, IEntityType entityType)
     {
         foreach (var navigation in entityType.GetNavigations().Where(n => !n.IsCollection))
         {
             var target = navigation.PropertyInfo?.GetValue(entity);
             if (target is null)
                 continue;
+            if (target is BaseDbEntity { Id: null })
+                Attach(target, EntityState.Added);
 
             if (navigation.IsOnDependent)
             {
@@ -199,8 +205,9 @@ public class Repository<T>(AppDbContext dbContext) : IRepository<T> where T : Ba
                 for (int i = 0; i < foreignKey.Properties.Count; i++)
                 {
                     var principalValue = foreignKey.PrincipalKey.Properties[i].PropertyInfo!.GetValue(target);
-                    if (principalValue is not null)
-                        foreignKey.Properties[i].PropertyInfo!.SetValue(entity, principalValue);
+                    var property = foreignKey.Properties[i].PropertyInfo!;
+                    if (principalValue is not null && Equals(property.GetValue(entity), foreignKey.Properties[i].Sentinel))
+                        property.SetValue(entity, principalValue);
                 }
             }
             navigation.PropertyInfo!.SetValue(entity, null);

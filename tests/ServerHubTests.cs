@@ -2,6 +2,7 @@ using Shared.Client.Services;
 using Shared.Common.Entities;
 using Shared.Common.ValueObjects;
 using Shared.Events;
+using Shared.Events.Models;
 using Shared.Events.Services;
 
 namespace Tests;
@@ -100,6 +101,45 @@ public class ServerHubTests : IAsyncLifetime
         var reference = await processor.ProcessOutgoing("10OVOS");
         Assert.Equal((BarcodeType.ProductReference, byReference.Id), (reference.BarcodeType, reference.Product?.Id));
         Assert.Equal(BarcodeType.Unknown, (await processor.ProcessOutgoing("9999999999999")).BarcodeType);
+    }
+
+    [Fact]
+    public async Task Client_services_announce_new_rows_with_their_server_ids_and_only_the_deletes_that_happened()
+    {
+        var client = await _server.ConnectAsync();
+        var events = new EntityEventStore();
+        var heard = new List<(EntityEventType, Guid?)>();
+        events.RegisterHandler<EntityChangedEvent<Location>>(e => heard.Add((e.EntityEventType, e.Entity.Id)));
+        events.RegisterHandler<EntityChangedEvent<Series>>(e => heard.Add((e.EntityEventType, e.Entity.Id)));
+        events.RegisterHandler<EntityChangedEvent<TradeLot>>(e => heard.Add((e.EntityEventType, e.Entity.Id)));
+        var otherEvents = new EntityEventStore();
+        var deletedElsewhere = new TaskCompletionSource<Guid?>();
+        otherEvents.RegisterHandler<EntityDeletedEvent<Location>>(e => deletedElsewhere.TrySetResult(e.Entity.Id));
+        (await _server.ConnectAsync()).Register(new Shared.Client.Hubs.BaseApiHubClient(otherEvents));
+        var locations = new ApiLocationService(client, events);
+
+        var location = (await locations.SaveAsync(new Location { Code = "A", Name = "Armazém", LocationTypeId = _server.Database.Seeded<LocationType>(t => t.Code, "warehouse") }))!;
+        var series = await new ApiSeriesService(client, events).SaveAsync(new Series { Code = "FT", Name = "Faturas", Active = true });
+        var tradeLot = await new ApiTradeLotService(client, events).SaveAsync(new TradeLot { Code = "TL1" });
+        Assert.False(await locations.DeleteAsync(new Location { Id = Guid.NewGuid(), Code = "X", Name = "X" }));
+        Assert.True(await locations.DeleteAsync(location));
+
+        Assert.Equal([(EntityEventType.Created, location.Id), (EntityEventType.Created, series.Id), (EntityEventType.Created, tradeLot.Id), (EntityEventType.Deleted, location.Id)], heard);
+        Assert.Equal(location.Id, await deletedElsewhere.Task.WaitAsync(TimeSpan.FromSeconds(10)));
+    }
+
+    [Fact]
+    public async Task Saving_a_document_or_setting_its_status_returns_once_the_listeners_have_run()
+    {
+        var events = new EntityEventStore();
+        var heard = new List<EntityEventType>();
+        events.RegisterHandler<EntityChangedEvent<Document>>(e => { Thread.Sleep(300); heard.Add(e.EntityEventType); });
+        var documents = new ApiDocumentService(await _server.ConnectAsync(), events);
+
+        var document = (await documents.SaveDocumentAsync(new Document { Date = DateTime.UtcNow, DocumentTypeId = _server.Database.Seeded<DocumentType>(t => t.Code, "receipt"), SeriesId = _server.Database.Seeded<Series>(s => s.Code, "receipt") }))!;
+        Assert.Equal([EntityEventType.Created], heard);
+        await documents.SetDocumentStatusAsync(document.Id!.Value, "finished");
+        Assert.Equal([EntityEventType.Created, EntityEventType.Updated], heard);
     }
 
     private async Task<BarcodeProcessor> ProcessorAsync()

@@ -285,7 +285,10 @@ public class ApiHub : Hub<IApiHubClient>, IApiHub
 
         foreach (Guid terminalId in terminalsToRemove)
         {
-            _terminalConnections.TryRemove(terminalId, out _);
+            if (!_terminalConnections.TryRemove(KeyValuePair.Create(terminalId, Context.ConnectionId)))
+            {
+                continue;
+            }
 
             Terminal? terminal = await _terminalService.FindByIdAsync(terminalId);
             if (terminal is not null)
@@ -326,7 +329,7 @@ public class ApiHub : Hub<IApiHubClient>, IApiHub
             }
         }
 
-        return new SemanticVersion(version.Major, version.Minor, version.Patch);
+        return version;
     }
 
     public async Task<bool> Release_ApplyServerUpdateAsync(SemanticVersion version)
@@ -359,11 +362,11 @@ public class ApiHub : Hub<IApiHubClient>, IApiHub
         string exeDirPath = Path.GetFullPath(asset.FileName);
         IVelopackLocator? locator = null;
         var mgr = new UpdateManager(exeDirPath, options, locator);
+        mgr.WaitExitThenApplyUpdates(asset, silent: true, restart: true);
         Task.Run(async () =>
         {
             // Give the web server a moment to finish sending the command before killing the process
             await Task.Delay(500);
-            mgr.WaitExitThenApplyUpdates(asset, silent: true, restart: true);
             _hostApplicationLifetime.StopApplication();
         });
 
@@ -1692,7 +1695,10 @@ public class ApiHub : Hub<IApiHubClient>, IApiHub
     public async Task<bool> Location_DeleteAsync(Location location)
     {
         var result = await _locationService.DeleteAsync(location);
-        Clients.Others.Location_Deleted(location);
+        if (result)
+        {
+            Clients.Others.Location_Deleted(location);
+        }
         return result;
     }
 
@@ -2007,7 +2013,10 @@ public class ApiHub : Hub<IApiHubClient>, IApiHub
     public async Task<bool> Product_DeleteAsync(Product product)
     {
         var result = await _productService.DeleteAsync(product);
-        Clients.Others.Product_Deleted(product);
+        if (result)
+        {
+            Clients.Others.Product_Deleted(product);
+        }
         return result;
     }
 
@@ -2482,7 +2491,10 @@ public class ApiHub : Hub<IApiHubClient>, IApiHub
     public async Task<bool> Series_DeleteAsync(Series series)
     {
         var result = await _seriesService.DeleteAsync(series);
-        Clients.Others.Series_Deleted(series);
+        if (result)
+        {
+            Clients.Others.Series_Deleted(series);
+        }
         return result;
     }
 
@@ -2567,6 +2579,10 @@ public class ApiHub : Hub<IApiHubClient>, IApiHub
         bool isNew = supplier.Id == null;
         Result<Supplier> supplierResult = await _supplierService.SaveAsync2(supplier);
 
+        if (!supplierResult.Ok)
+        {
+            return supplierResult;
+        }
         if (isNew)
         { 
             Clients.Others.Supplier_Created(supplierResult.Value);
@@ -2680,7 +2696,10 @@ public class ApiHub : Hub<IApiHubClient>, IApiHub
     public async Task<bool> Terminal_DeleteAsync(Terminal terminal)
     {
         var result = await _terminalService.DeleteAsync(terminal);
-        Clients.Others.Terminal_Deleted(terminal);
+        if (result)
+        {
+            Clients.Others.Terminal_Deleted(terminal);
+        }
         return result;
     }
 
@@ -3113,7 +3132,10 @@ public class ApiHub : Hub<IApiHubClient>, IApiHub
     public async Task<bool> User_DeleteAsync(User customer)
     {
         var result = await _userService.DeleteAsync(customer);
-        Clients.Others.User_Deleted(customer);
+        if (result)
+        {
+            Clients.Others.User_Deleted(customer);
+        }
         return result;
     }
 
@@ -3268,7 +3290,10 @@ public class ApiHub : Hub<IApiHubClient>, IApiHub
     public async Task<bool> ReportFile_DeleteAsync(ReportFile reportFile)
     {
         var result = await _reportFileService.DeleteAsync(reportFile);
-        Clients.Others.ReportFile_Deleted(reportFile);
+        if (result)
+        {
+            Clients.Others.ReportFile_Deleted(reportFile);
+        }
         return result;
     }
 

@@ -50,7 +50,7 @@ public class ApiBaseService
                     checksum = chunk.Checksum;
                 }
 
-                int percentage = (int)(chunk.ProcessedBytes * 100 / totalBytes);
+                int percentage = totalBytes == 0 ? 100 : (int)(chunk.ProcessedBytes * 100 / totalBytes);
                 progress?.Report(percentage);
             }
 

@@ -106,7 +106,7 @@ public class ApiDocumentService : IDocumentService
 	public async Task<Document?> SetDocumentStatusAsync(Guid documentId, string documentStatusCode)
 	{
 		var document1 = await _apiClient.Hub.Document_SetDocumentStatusAsync(documentId, documentStatusCode);
-		_entityEventStore.Raise(new EntityUpdatedEvent<Document>(document1!));
+		await _entityEventStore.Raise(new EntityUpdatedEvent<Document>(document1!));
 		return document1;
 	}
 
@@ -118,8 +118,8 @@ public class ApiDocumentService : IDocumentService
 		var document1 = await _apiClient.Hub.Document_SaveDocumentAsync(document);
 		// Unlike the carrier and customer services, the event carries the server's returned
 		// document, so listeners see server-set fields.
-		if (isNew) _entityEventStore.Raise(new EntityCreatedEvent<Document>(document1!));
-		else _entityEventStore.Raise(new EntityUpdatedEvent<Document>(document1!));
+		if (isNew) await _entityEventStore.Raise(new EntityCreatedEvent<Document>(document1!));
+		else await _entityEventStore.Raise(new EntityUpdatedEvent<Document>(document1!));
 		return document1;
 	}
 

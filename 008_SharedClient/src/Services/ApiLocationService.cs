@@ -70,20 +70,19 @@ namespace Shared.Client.Services
         }
 
         /// <summary>
-        /// The event is raised without being awaited and wraps the submitted location, so a
-        /// server-assigned Id is not in it.
+        /// The event wraps the location the server returns, so it carries the server-assigned Id.
         /// </summary>
         public async Task<Location?> AddAsync(Location location)
         {
             var result = await _apiClient.Hub.Location_AddAsync(location);
-            _entityEventStore.Raise(new EntityCreatedEvent<Location>(location));
+            await _entityEventStore.Raise(new EntityCreatedEvent<Location>(result!));
             return result;
         }
 
         public async Task<Location?> UpdateAsync(Location location)
         {
             var result = await _apiClient.Hub.Location_UpdateAsync(location);
-            _entityEventStore.Raise(new EntityUpdatedEvent<Location>(location));
+            await _entityEventStore.Raise(new EntityUpdatedEvent<Location>(location));
             return result;
         }
 
@@ -103,12 +102,12 @@ namespace Shared.Client.Services
         }
 
         /// <summary>
-        /// The event is raised even when the server returns false.
+        /// The event is raised only when the server deleted the location.
         /// </summary>
         public async Task<bool> DeleteAsync(Location location)
         {
             var result = await _apiClient.Hub.Location_DeleteAsync(location);
-            _entityEventStore.Raise(new EntityDeletedEvent<Location>(location));
+            if (result) await _entityEventStore.Raise(new EntityDeletedEvent<Location>(location));
             return result;
         }
     }

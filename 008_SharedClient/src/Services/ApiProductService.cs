@@ -94,7 +94,7 @@ public class ApiProductService : IProductService
     public async Task<Product> AddAsync(Product product)
     {
         var result = await _apiClient.Hub.Product_AddAsync(product);
-        await _entityEventStore.Raise(new EntityCreatedEvent<Product>(product));
+        await _entityEventStore.Raise(new EntityCreatedEvent<Product>(result));
         return result;
     }
 
@@ -115,7 +115,7 @@ public class ApiProductService : IProductService
     public async Task<bool> DeleteAsync(Product product)
     {
         var result = await _apiClient.Hub.Product_DeleteAsync(product);
-        await _entityEventStore.Raise(new EntityDeletedEvent<Product>(product));
+        if (result) await _entityEventStore.Raise(new EntityDeletedEvent<Product>(product));
         return result;
     }
 

@@ -50,9 +50,9 @@ public class ApiProductionRunService : Shared.Interfaces.IProductionRunService
         var result = await this._apiClient.Hub.ProductionRun_SaveAsync(productionRun);
         // These events carry the server result, unlike delete, which passes the argument.
         if(isNew)
-            this._entityEventStore.Raise(new EntityCreatedEvent<ProductionRun>(result));
+            await this._entityEventStore.Raise(new EntityCreatedEvent<ProductionRun>(result));
         else
-            this._entityEventStore.Raise(new EntityUpdatedEvent<ProductionRun>(result));
+            await this._entityEventStore.Raise(new EntityUpdatedEvent<ProductionRun>(result));
         return result;
     }
     
@@ -64,7 +64,7 @@ public class ApiProductionRunService : Shared.Interfaces.IProductionRunService
         // nothing.
         if (result)
         {
-            this._entityEventStore.Raise(new EntityDeletedEvent<ProductionRun>(productionRun));
+            await this._entityEventStore.Raise(new EntityDeletedEvent<ProductionRun>(productionRun));
         }
         
         return result;
@@ -139,21 +139,21 @@ public class ApiProductionRunService : Shared.Interfaces.IProductionRunService
         // The updated event carries the run returned by the hub, so listeners see the new batch
         // state.
         var result = await this._apiClient.Hub.ProductionRun_SetBatchAwaitingConfirmationAsync(productionRunId, productionBatchId, value);
-        this._entityEventStore.Raise(new EntityUpdatedEvent<ProductionRun>(result));
+        await this._entityEventStore.Raise(new EntityUpdatedEvent<ProductionRun>(result));
         return result;
     }
 
     public async System.Threading.Tasks.Task<ProductionRun> ConfirmBatchFinishedProductsAsync(System.Guid productionRunId, System.Guid productionBatchId)
     {
         var result = await this._apiClient.Hub.ProductionRun_ConfirmBatchFinishedProductsAsync(productionRunId, productionBatchId);
-        this._entityEventStore.Raise(new EntityUpdatedEvent<ProductionRun>(result));
+        await this._entityEventStore.Raise(new EntityUpdatedEvent<ProductionRun>(result));
         return result;
     }
     
     public async System.Threading.Tasks.Task<ProductionRun> ConfirmBatchByproductsAsync(System.Guid productionRunId, System.Guid productionBatchId)
     {
         var result = await this._apiClient.Hub.ProductionRun_ConfirmBatchByproductsAsync(productionRunId, productionBatchId);
-        this._entityEventStore.Raise(new EntityUpdatedEvent<ProductionRun>(result));
+        await this._entityEventStore.Raise(new EntityUpdatedEvent<ProductionRun>(result));
         return result;
     }
     
@@ -162,7 +162,7 @@ public class ApiProductionRunService : Shared.Interfaces.IProductionRunService
     {
         // The cracked and dirty quantities are sent to the hub without any range check here.
         ProductionRun result = await _apiClient.Hub.ProductionRun_ConfirmSupplyBatchAsync(productionRunId, productionBatchId, productionRunSupplyBatchId, crackedQuantity, dirtyQuantity);
-        this._entityEventStore.Raise(new EntityUpdatedEvent<ProductionRun>(result));
+        await this._entityEventStore.Raise(new EntityUpdatedEvent<ProductionRun>(result));
         return result;
     }
     

@@ -40,7 +40,7 @@ public class ApiReportFileService : IReportFileService
     public async Task<ReportFile> AddAsync(ReportFile reportFile)
     {
         var result = await _apiClient.Hub.ReportFile_AddAsync(reportFile);
-        await _entityEventStore.Raise(new EntityCreatedEvent<ReportFile>(reportFile));
+        await _entityEventStore.Raise(new EntityCreatedEvent<ReportFile>(result));
         return result;
     }
 
@@ -68,7 +68,7 @@ public class ApiReportFileService : IReportFileService
     public async Task<bool> DeleteAsync(ReportFile reportFile)
     {
         var result = await _apiClient.Hub.ReportFile_DeleteAsync(reportFile);
-        _entityEventStore.Raise(new EntityDeletedEvent<ReportFile>(reportFile));
+        if (result) await _entityEventStore.Raise(new EntityDeletedEvent<ReportFile>(reportFile));
         return result;
     }
 

@@ -76,16 +76,15 @@ public class ApiSeriesService : ISeriesService
     // no created event is published.
     var entity = await _apiClient.Hub.Series_AddAsync(series);
 
-    // The event carries the series that was passed in, not the entity the hub returned, so fields
-    // filled in by the server are not in it.
-    _entityEventStore.Raise(new EntityCreatedEvent<Series>(series));
+    // The event carries the entity the hub returned, so fields filled in by the server are in it.
+    await _entityEventStore.Raise(new EntityCreatedEvent<Series>(entity));
     return entity;
   }
 
   public async Task<Series> UpdateAsync(Series series)
   {
     var entity = await _apiClient.Hub.Series_UpdateAsync(series);
-    _entityEventStore.Raise(new EntityUpdatedEvent<Series>(series));
+    await _entityEventStore.Raise(new EntityUpdatedEvent<Series>(series));
     return entity;
   }
 
@@ -99,9 +98,9 @@ public class ApiSeriesService : ISeriesService
 
   public async Task<bool> DeleteAsync(Series series)
   {
-    // The deleted event is raised whatever the hub returns, including false.
+    // The deleted event is raised only when the hub returns true.
     var entity = await _apiClient.Hub.Series_DeleteAsync(series);
-    _entityEventStore.Raise(new EntityDeletedEvent<Series>(series));
+    if (entity) await _entityEventStore.Raise(new EntityDeletedEvent<Series>(series));
     return entity;
   }
 }

@@ -87,16 +87,15 @@ public class ApiTerminalService : ITerminalService
   public async Task<Terminal> AddAsync(Terminal terminal)
   {
     var entity = await _apiClient.Hub.Terminal_AddAsync(terminal);
-    // Unlike the series service, the event carries the entity returned by the hub, so it includes
-    // any values the server set.
-    _entityEventStore.Raise(new EntityCreatedEvent<Terminal>(entity));
+    // The event carries the entity returned by the hub, so it includes any values the server set.
+    await _entityEventStore.Raise(new EntityCreatedEvent<Terminal>(entity));
     return entity;
   }
 
   public async Task<Terminal> UpdateAsync(Terminal terminal)
   {
     var entity = await _apiClient.Hub.Terminal_UpdateAsync(terminal);
-    _entityEventStore.Raise(new EntityUpdatedEvent<Terminal>(entity));
+    await _entityEventStore.Raise(new EntityUpdatedEvent<Terminal>(entity));
     return entity;
   }
 
@@ -111,8 +110,8 @@ public class ApiTerminalService : ITerminalService
   public async Task<bool> DeleteAsync(Terminal terminal)
   {
     var deleted = await _apiClient.Hub.Terminal_DeleteAsync(terminal);
-    // The delete event uses the terminal passed in and is raised even when the hub reports false.
-    _entityEventStore.Raise(new EntityDeletedEvent<Terminal>(terminal));
+    // The delete event uses the terminal passed in and is raised only when the hub reports true.
+    if (deleted) await _entityEventStore.Raise(new EntityDeletedEvent<Terminal>(terminal));
     return deleted;
   }
 }

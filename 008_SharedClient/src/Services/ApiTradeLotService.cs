@@ -50,9 +50,8 @@ public class ApiTradeLotService : ITradeLotService
     var result = await _apiClient.Hub.TradeLot_SaveAsync(tradeLot);
     if (isNew)
     {
-      // Raise is awaited here, unlike in the other services, and the event carries the lot that
-      // was passed in.
-      await _entityEventStore.Raise(new EntityCreatedEvent<TradeLot>(tradeLot));
+      // The created event carries the lot the hub returned, with its server-assigned Id.
+      await _entityEventStore.Raise(new EntityCreatedEvent<TradeLot>(result));
     }
     else
     {

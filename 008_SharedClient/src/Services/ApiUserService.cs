@@ -85,18 +85,16 @@ public class ApiUserService : IUserService
 	public async Task<Common.Entities.User?> AddAsync(Common.Entities.User user)
 	{
 		var result = await _apiClient.Hub.User_AddAsync(user);
-		// The event carries the user that was sent, not the result returned by the hub, so
-		// server-assigned values do not appear in it.
-		_entityEventStore.Raise(new EntityCreatedEvent<Common.Entities.User>(user));
+		// The event carries the result returned by the hub, so server-assigned values appear in it.
+		await _entityEventStore.Raise(new EntityCreatedEvent<Common.Entities.User>(result!));
 		return result;
 	}
 
 	public async Task<Common.Entities.User?> UpdateAsync(Common.Entities.User user)
 	{
 		var result = await _apiClient.Hub.User_UpdateAsync(user);
-		// As in AddAsync, listeners get the submitted user, and the event is raised even when the
-		// hub returns null.
-		_entityEventStore.Raise(new EntityUpdatedEvent<Common.Entities.User>(user));
+		// Listeners get the submitted user, and the event is raised even when the hub returns null.
+		await _entityEventStore.Raise(new EntityUpdatedEvent<Common.Entities.User>(user));
 		return result;
 	}
 
@@ -115,8 +113,8 @@ public class ApiUserService : IUserService
 	public async Task<bool> DeleteAsync(Common.Entities.User user)
 	{
 		var result = await _apiClient.Hub.User_DeleteAsync(user);
-		// Raised whatever the hub's bool result is, so a refused delete still notifies listeners.
-		_entityEventStore.Raise(new EntityDeletedEvent<Common.Entities.User>(user));
+		// Raised only when the hub reports the delete, so a refused delete notifies no listener.
+		if (result) await _entityEventStore.Raise(new EntityDeletedEvent<Common.Entities.User>(user));
 		return result;
 	}
 }

@@ -183,25 +183,24 @@ public class ApiHubClient : Shared.Client.Hubs.BaseApiHubClient
 
 
     /// <summary>
-    /// The parameter holds a mapping despite its name; it is passed through to the base handler
-    /// unchanged.
+    /// The mapping is passed through to the base handler unchanged.
     /// </summary>
-    public override async Task ProductHandlingUnitTypeMapping_Created(ProductHandlingUnitTypeMapping handlingUnitType)
+    public override async Task ProductHandlingUnitTypeMapping_Created(ProductHandlingUnitTypeMapping productHandlingUnitTypeMapping)
     {
         await _dbSyncManager.SyncProductHandlingUnitTypeMappings();
-        await base.ProductHandlingUnitTypeMapping_Created(handlingUnitType);
+        await base.ProductHandlingUnitTypeMapping_Created(productHandlingUnitTypeMapping);
     }
 
-    public override async Task ProductHandlingUnitTypeMapping_Updated(ProductHandlingUnitTypeMapping handlingUnitType)
+    public override async Task ProductHandlingUnitTypeMapping_Updated(ProductHandlingUnitTypeMapping productHandlingUnitTypeMapping)
     {
         await _dbSyncManager.SyncProductHandlingUnitTypeMappings();
-        await base.ProductHandlingUnitTypeMapping_Updated(handlingUnitType);
+        await base.ProductHandlingUnitTypeMapping_Updated(productHandlingUnitTypeMapping);
     }
 
-    public override async Task ProductHandlingUnitTypeMapping_Deleted(ProductHandlingUnitTypeMapping handlingUnitType)
+    public override async Task ProductHandlingUnitTypeMapping_Deleted(ProductHandlingUnitTypeMapping productHandlingUnitTypeMapping)
     {
         await _dbSyncManager.SyncProductHandlingUnitTypeMappings();
-        await base.ProductHandlingUnitTypeMapping_Deleted(handlingUnitType);
+        await base.ProductHandlingUnitTypeMapping_Deleted(productHandlingUnitTypeMapping);
     }
 
     public override async Task ReportFile_Created(ReportFile reportFile)

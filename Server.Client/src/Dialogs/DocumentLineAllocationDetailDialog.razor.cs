@@ -113,10 +113,10 @@ public partial class DocumentLineAllocationDetailDialog
             }
         }
 
-        var palletHandlingunitTypes = await HandlingUnitTypeService.GetAllAsync(null);
+        var handlingUnitTypes = await HandlingUnitTypeService.GetAllAsync(null);
 
         // First throws when no type has the pallet code, which aborts initialization.
-        _palletHandlingUnitType = palletHandlingunitTypes.First(hut => hut.Code == HandlingUnitType.PalletCode);
+        _palletHandlingUnitType = handlingUnitTypes.First(hut => hut.Code == HandlingUnitType.PalletCode);
 
         _company = await CompanyService.GetAsync();
 

@@ -86,7 +86,7 @@ public partial interface IApiHub : IClientApi
 
     Task<bool> Carrier_DeleteAsync(Carrier carrier);
 
-    Task<SaveManyResult> Carrier_SaveManyAsync(List<Carrier> customers);
+    Task<SaveManyResult> Carrier_SaveManyAsync(List<Carrier> carriers);
 
     Task<Company?> Company_GetAsync();
 
@@ -214,7 +214,7 @@ public partial interface IApiHub : IClientApi
 
     Task<List<DocumentTypeDocumentStatusMapping>> DocumentTypeDocumentStatusMapping_GetUpdatedSinceAsync(DateTime dateTime, string[]? includes = null, bool includeDeleted = false);
 
-    Task<Driver?> Driver_FindByIdAsync(Guid seriesId, string[]? includes = null);
+    Task<Driver?> Driver_FindByIdAsync(Guid id, string[]? includes = null);
 
     Task<Driver?> Driver_FindByCodeAsync(string code, string[]? includes = null);
 
@@ -392,11 +392,11 @@ public partial interface IApiHub : IClientApi
 
     Task<PaginatedResult<ProductHandlingUnitTypeMapping>> ProductHandlingUnitTypeMapping_GetPaginatedAsync(int pageNumber, int pageSize, string? search = null, string[]? includes = null);
 
-    Task<ProductHandlingUnitTypeMapping> ProductHandlingUnitTypeMapping_AddAsync(ProductHandlingUnitTypeMapping handlingUnitType);
+    Task<ProductHandlingUnitTypeMapping> ProductHandlingUnitTypeMapping_AddAsync(ProductHandlingUnitTypeMapping productHandlingUnitTypeMapping);
 
-    Task<ProductHandlingUnitTypeMapping> ProductHandlingUnitTypeMapping_UpdateAsync(ProductHandlingUnitTypeMapping handlingUnitType);
+    Task<ProductHandlingUnitTypeMapping> ProductHandlingUnitTypeMapping_UpdateAsync(ProductHandlingUnitTypeMapping productHandlingUnitTypeMapping);
 
-    Task<bool> ProductHandlingUnitTypeMapping_DeleteAsync(ProductHandlingUnitTypeMapping handlingUnitType);
+    Task<bool> ProductHandlingUnitTypeMapping_DeleteAsync(ProductHandlingUnitTypeMapping productHandlingUnitTypeMapping);
 
     Task<LocationType?> LocationType_FindByIdAsync(Guid id, string[]? includes = null);
 
@@ -470,11 +470,11 @@ public partial interface IApiHub : IClientApi
 
     Task<PackSpec?> PackSpec_GetPreviousAsync(Guid currentId, List<OrderCriterion<PackSpec>>? orderCriteria = null, string[]? includes = null);
 
-    Task<PackSpec> PackSpec_AddAsync(PackSpec driver);
+    Task<PackSpec> PackSpec_AddAsync(PackSpec packSpec);
 
-    Task<PackSpec> PackSpec_UpdateAsync(PackSpec driver);
+    Task<PackSpec> PackSpec_UpdateAsync(PackSpec packSpec);
 
-    Task<bool> PackSpec_DeleteAsync(PackSpec driver);
+    Task<bool> PackSpec_DeleteAsync(PackSpec packSpec);
 
     Task<List<PackSpecLevel>> PackSpecLevel_GetAllAsync(string[]? includes = null, bool includeDeleted = false);
 
@@ -518,11 +518,11 @@ public partial interface IApiHub : IClientApi
 
     Task<List<ProductEggSizeMapping>> ProductEggSizeMapping_GetByProductIdAsync(Guid productId, string[]? includes = null);
 
-    Task<ProductEggSizeMapping> ProductEggSizeMapping_AddAsync(ProductEggSizeMapping ProductEggSizeMapping);
+    Task<ProductEggSizeMapping> ProductEggSizeMapping_AddAsync(ProductEggSizeMapping productEggSizeMapping);
 
-    Task<ProductEggSizeMapping> ProductEggSizeMapping_UpdateAsync(ProductEggSizeMapping ProductEggSizeMapping);
+    Task<ProductEggSizeMapping> ProductEggSizeMapping_UpdateAsync(ProductEggSizeMapping productEggSizeMapping);
 
-    Task<bool> ProductEggSizeMapping_DeleteAsync(ProductEggSizeMapping ProductEggSizeMapping);
+    Task<bool> ProductEggSizeMapping_DeleteAsync(ProductEggSizeMapping productEggSizeMapping);
 
     Task<ProductionBatch?> ProductionBatch_FindByIdAsync(Guid productionBatchId, string[]? includes = null);
 
@@ -790,9 +790,9 @@ public partial interface IApiHub : IClientApi
 
     Task<User> User_AddAsync(User user);
 
-    Task<User> User_UpdateAsync(User customer);
+    Task<User> User_UpdateAsync(User user);
 
-    Task<bool> User_DeleteAsync(User customer);
+    Task<bool> User_DeleteAsync(User user);
 
     Task<List<Vehicle>> Vehicle_GetAllAsync(string[]? includes = null, bool includeDeleted = false);
 

@@ -37,5 +37,5 @@ public interface ICarrierService
 
     Task<bool> DeleteAsync(Carrier carrier);
 
-    Task<SaveManyResult> SaveManyAsync(List<Carrier> customers);
+    Task<SaveManyResult> SaveManyAsync(List<Carrier> carriers);
 }

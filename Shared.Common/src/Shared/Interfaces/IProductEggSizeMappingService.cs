@@ -13,9 +13,9 @@ public interface IProductEggSizeMappingService
 
     Task<List<ProductEggSizeMapping>> GetByProductIdAsync(Guid productId, string[]? includes = null);
 
-    Task<ProductEggSizeMapping> AddAsync(ProductEggSizeMapping ProductEggSizeMapping);
+    Task<ProductEggSizeMapping> AddAsync(ProductEggSizeMapping productEggSizeMapping);
 
-    Task<ProductEggSizeMapping> UpdateAsync(ProductEggSizeMapping ProductEggSizeMapping);
+    Task<ProductEggSizeMapping> UpdateAsync(ProductEggSizeMapping productEggSizeMapping);
 
-    Task<bool> DeleteAsync(ProductEggSizeMapping ProductEggSizeMapping);
+    Task<bool> DeleteAsync(ProductEggSizeMapping productEggSizeMapping);
 }

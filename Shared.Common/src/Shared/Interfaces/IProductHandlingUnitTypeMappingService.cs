@@ -14,9 +14,9 @@ public interface IProductHandlingUnitTypeMappingService
 
     Task<ProductHandlingUnitTypeMapping> FindByIdAsync(Guid id, string[]? includes = null);
 
-    Task<ProductHandlingUnitTypeMapping> AddAsync(ProductHandlingUnitTypeMapping productProductHandlingUnitTypeMappingMapping);
+    Task<ProductHandlingUnitTypeMapping> AddAsync(ProductHandlingUnitTypeMapping productHandlingUnitTypeMapping);
 
-    Task<ProductHandlingUnitTypeMapping> UpdateAsync(ProductHandlingUnitTypeMapping productProductHandlingUnitTypeMappingMapping);
+    Task<ProductHandlingUnitTypeMapping> UpdateAsync(ProductHandlingUnitTypeMapping productHandlingUnitTypeMapping);
 
-    Task<bool> DeleteAsync(ProductHandlingUnitTypeMapping productProductHandlingUnitTypeMappingMapping);
+    Task<bool> DeleteAsync(ProductHandlingUnitTypeMapping productHandlingUnitTypeMapping);
 }

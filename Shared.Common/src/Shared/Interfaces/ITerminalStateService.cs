@@ -14,5 +14,5 @@ public interface ITerminalStateService
 
     Task<TerminalState> UpdateAsync(TerminalState terminalState);
 
-    Task<TerminalState?> SaveAsync(TerminalState terminal);
+    Task<TerminalState?> SaveAsync(TerminalState terminalState);
 }

@@ -20,10 +20,10 @@ namespace Shared.DB.Services
         private readonly IEggGraderProductRepository _eggGraderProductRepository;
         public DBEggGraderProductService(
             AppDbContext dbContext,
-            IEggGraderProductRepository productRepository,  
-            IEntityEventStore entityEventStore) : base(dbContext, productRepository, entityEventStore)
+            IEggGraderProductRepository eggGraderProductRepository,  
+            IEntityEventStore entityEventStore) : base(dbContext, eggGraderProductRepository, entityEventStore)
         {
-            _eggGraderProductRepository = productRepository;
+            _eggGraderProductRepository = eggGraderProductRepository;
         }
 
         public async Task<List<EggGraderProduct>> GetByEggGraderIdAsync(Guid eggGraderId, string[] includes = null)

@@ -40,12 +40,12 @@ public class DBInventoryService : IInventoryService
             .ToListAsync();
 
         var movements = new List<StockMovement>();
-        foreach (var a in allocations)
+        foreach (var allocation in allocations)
         {
-            if (a.OriginLocationId is not null)
-                movements.Add(Movement(a.Date, a.DocumentId, a.Code, a.ProductId, a.OriginLocationId, a.LotId, StockMovementDirection.Out, a.Quantity));
-            if (a.DestinationLocationId is not null)
-                movements.Add(Movement(a.Date, a.DocumentId, a.Code, a.ProductId, a.DestinationLocationId, a.LotId, StockMovementDirection.In, a.Quantity));
+            if (allocation.OriginLocationId is not null)
+                movements.Add(Movement(allocation.Date, allocation.DocumentId, allocation.Code, allocation.ProductId, allocation.OriginLocationId, allocation.LotId, StockMovementDirection.Out, allocation.Quantity));
+            if (allocation.DestinationLocationId is not null)
+                movements.Add(Movement(allocation.Date, allocation.DocumentId, allocation.Code, allocation.ProductId, allocation.DestinationLocationId, allocation.LotId, StockMovementDirection.In, allocation.Quantity));
         }
         return movements
             .Where(m => filter?.LocationId == null || m.LocationId == filter.LocationId)

@@ -37,10 +37,10 @@ public class Repository<T>(AppDbContext dbContext) : IRepository<T> where T : Ba
         => Query(includes, includeDeleted).FirstOrDefaultAsync(e => e.Id == id);
 
     public Task<T?> FindByAsync<TValue>(Expression<Func<T, TValue>> selector, TValue value, string[]? includes = null)
-        => Query(includes).FirstOrDefaultAsync(Equals(selector, value));
+        => Query(includes).FirstOrDefaultAsync(Matching(selector, value));
 
     public Task<List<T>> GetByAsync<TValue>(Expression<Func<T, TValue>> selector, TValue value, string[]? includes = null)
-        => Query(includes).Where(Equals(selector, value)).ToListAsync();
+        => Query(includes).Where(Matching(selector, value)).ToListAsync();
 
     public Task<List<T>> GetAllAsync(string[]? includes = null, bool includeDeleted = false, Expression<Func<T, bool>>? where = null)
         => Query(includes, includeDeleted, where).ToListAsync();
@@ -221,7 +221,7 @@ public class Repository<T>(AppDbContext dbContext) : IRepository<T> where T : Ba
     private static List<OrderCriterion<T>> Ordered(List<OrderCriterion<T>>? orderCriteria)
         => [.. orderCriteria is { Count: > 0 } ? orderCriteria : [new(e => e.CreatedAt)], new(e => e.Id!)];
 
-    private static Expression<Func<T, bool>> Equals<TValue>(Expression<Func<T, TValue>> selector, TValue value)
+    private static Expression<Func<T, bool>> Matching<TValue>(Expression<Func<T, TValue>> selector, TValue value)
     {
         Expression<Func<TValue>> closure = () => value;
         return Expression.Lambda<Func<T, bool>>(Expression.Equal(selector.Body, closure.Body), selector.Parameters);

@@ -68,7 +68,7 @@ public class ApiHub : Hub<IApiHubClient>, IApiHub
     private readonly IProductPackagingService _productPackagingService;
     private readonly IProductPackagingTypeService _productPackagingTypeService;
     private readonly IProductTypeService _productTypeService;
-    private readonly IProductEggSizeMappingService _ProductEggSizeMappingService;
+    private readonly IProductEggSizeMappingService _productEggSizeMappingService;
     private readonly IProductHandlingUnitTypeMappingService _productHandlingUnitTypeMappingService;
     private readonly IProductionBatchService _productionBatchService;
     private readonly IProductionRunService _productionRunService;
@@ -148,7 +148,7 @@ public class ApiHub : Hub<IApiHubClient>, IApiHub
         IProductionRunStatusService productionRunStatusService,
         IProductionRunSupplyStatusService productionRunSupplyStatusService,
         IProductionStateService productionStateService,
-        IProductEggSizeMappingService ProductEggSizeMappingService,
+        IProductEggSizeMappingService productEggSizeMappingService,
         IProductService productService,
         ISequenceCounterService sequenceCounterService,
         ISeriesService seriesService,
@@ -215,7 +215,7 @@ public class ApiHub : Hub<IApiHubClient>, IApiHub
         _productPackagingService = productPackagingService;
         _productPackagingTypeService = productPackagingTypeService;
         _productTypeService = productTypeService;
-        _ProductEggSizeMappingService = ProductEggSizeMappingService;
+        _productEggSizeMappingService = productEggSizeMappingService;
         _productService = productService;
         _productionBatchService = productionBatchService;
         _productionRunService = productionRunService;
@@ -2029,44 +2029,44 @@ public class ApiHub : Hub<IApiHubClient>, IApiHub
 
     public async Task<List<ProductEggSizeMapping>> ProductEggSizeMapping_GetAllAsync(ProductEggSizeMappingFilter? filter = null, string[]? includes = null, bool includeDeleted = false)
     {
-        var result = await _ProductEggSizeMappingService.GetAllAsync(filter, includes, includeDeleted);
+        var result = await _productEggSizeMappingService.GetAllAsync(filter, includes, includeDeleted);
         return result;
     }
 
     public async Task<List<ProductEggSizeMapping>> ProductEggSizeMapping_GetUpdatedSinceAsync(DateTime dateTime, string[]? includes = null, bool includeDeleted = false)
     {
-        List<ProductEggSizeMapping> result = await _ProductEggSizeMappingService.GetUpdatedSinceAsync(dateTime, includes, includeDeleted);
+        List<ProductEggSizeMapping> result = await _productEggSizeMappingService.GetUpdatedSinceAsync(dateTime, includes, includeDeleted);
         return result;
     }
 
     public async Task<ProductEggSizeMapping?> ProductEggSizeMapping_FindByIdAsync(Guid id, string[]? includes = null)
     {
-        ProductEggSizeMapping? result = await _ProductEggSizeMappingService.FindByIdAsync(id, includes);
+        ProductEggSizeMapping? result = await _productEggSizeMappingService.FindByIdAsync(id, includes);
         return result;
     }
 
     public async Task<List<ProductEggSizeMapping>> ProductEggSizeMapping_GetByProductIdAsync(Guid productId, string[]? includes = null)
     {
-        List<ProductEggSizeMapping> result = await _ProductEggSizeMappingService.GetByProductIdAsync(productId, includes);
+        List<ProductEggSizeMapping> result = await _productEggSizeMappingService.GetByProductIdAsync(productId, includes);
         return result;
     }
 
-    public async Task<ProductEggSizeMapping> ProductEggSizeMapping_AddAsync(ProductEggSizeMapping ProductEggSizeMapping)
+    public async Task<ProductEggSizeMapping> ProductEggSizeMapping_AddAsync(ProductEggSizeMapping productEggSizeMapping)
     {
-        var result = await _ProductEggSizeMappingService.AddAsync(ProductEggSizeMapping);
+        var result = await _productEggSizeMappingService.AddAsync(productEggSizeMapping);
         return result;
     }
 
-    public async Task<ProductEggSizeMapping> ProductEggSizeMapping_UpdateAsync(ProductEggSizeMapping ProductEggSizeMapping)
+    public async Task<ProductEggSizeMapping> ProductEggSizeMapping_UpdateAsync(ProductEggSizeMapping productEggSizeMapping)
     {
-        var result = await _ProductEggSizeMappingService.UpdateAsync(ProductEggSizeMapping);
+        var result = await _productEggSizeMappingService.UpdateAsync(productEggSizeMapping);
         return result;
     }
 
     public async Task<bool> ProductEggSizeMapping_DeleteAsync(
-        ProductEggSizeMapping ProductEggSizeMapping)
+        ProductEggSizeMapping productEggSizeMapping)
     {
-        var result = await _ProductEggSizeMappingService.DeleteAsync(ProductEggSizeMapping);
+        var result = await _productEggSizeMappingService.DeleteAsync(productEggSizeMapping);
         return result;
     }
 

@@ -501,9 +501,9 @@ public class ApiHub : Hub<IApiHubClient>, IApiHub
         return result;
     }
 
-    public async Task<SaveManyResult> Carrier_SaveManyAsync(List<Carrier> customers)
+    public async Task<SaveManyResult> Carrier_SaveManyAsync(List<Carrier> carriers)
     {
-        var result = await _carrierService.SaveManyAsync(customers);
+        var result = await _carrierService.SaveManyAsync(carriers);
         Clients.Others.Carriers_Changed(result.CreatedCount, result.UpdatedCount, 0);
         return result;
     }
@@ -949,9 +949,9 @@ public class ApiHub : Hub<IApiHubClient>, IApiHub
         return result;
     }
 
-    public async Task<Driver?> Driver_FindByIdAsync(Guid seriesId, string[]? includes = null)
+    public async Task<Driver?> Driver_FindByIdAsync(Guid id, string[]? includes = null)
     {
-        Driver? result = await _driverService.FindByIdAsync(seriesId, includes);
+        Driver? result = await _driverService.FindByIdAsync(id, includes);
         return result;
     }
 
@@ -1573,24 +1573,24 @@ public class ApiHub : Hub<IApiHubClient>, IApiHub
         return result;
     }
 
-    public async Task<ProductHandlingUnitTypeMapping> ProductHandlingUnitTypeMapping_AddAsync(ProductHandlingUnitTypeMapping handlingUnitType)
+    public async Task<ProductHandlingUnitTypeMapping> ProductHandlingUnitTypeMapping_AddAsync(ProductHandlingUnitTypeMapping productHandlingUnitTypeMapping)
     {
-        var result = await _productHandlingUnitTypeMappingService.AddAsync(handlingUnitType);
-        Clients.Others.ProductHandlingUnitTypeMapping_Created(handlingUnitType);
+        var result = await _productHandlingUnitTypeMappingService.AddAsync(productHandlingUnitTypeMapping);
+        Clients.Others.ProductHandlingUnitTypeMapping_Created(productHandlingUnitTypeMapping);
         return result;
     }
 
-    public async Task<ProductHandlingUnitTypeMapping> ProductHandlingUnitTypeMapping_UpdateAsync(ProductHandlingUnitTypeMapping handlingUnitType)
+    public async Task<ProductHandlingUnitTypeMapping> ProductHandlingUnitTypeMapping_UpdateAsync(ProductHandlingUnitTypeMapping productHandlingUnitTypeMapping)
     {
-        var result = await _productHandlingUnitTypeMappingService.UpdateAsync(handlingUnitType);
-        Clients.Others.ProductHandlingUnitTypeMapping_Updated(handlingUnitType);
+        var result = await _productHandlingUnitTypeMappingService.UpdateAsync(productHandlingUnitTypeMapping);
+        Clients.Others.ProductHandlingUnitTypeMapping_Updated(productHandlingUnitTypeMapping);
         return result;
     }
 
-    public async Task<bool> ProductHandlingUnitTypeMapping_DeleteAsync(ProductHandlingUnitTypeMapping handlingUnitType)
+    public async Task<bool> ProductHandlingUnitTypeMapping_DeleteAsync(ProductHandlingUnitTypeMapping productHandlingUnitTypeMapping)
     {
-        var result = await _productHandlingUnitTypeMappingService.DeleteAsync(handlingUnitType);
-        Clients.Others.ProductHandlingUnitTypeMapping_Deleted(handlingUnitType);
+        var result = await _productHandlingUnitTypeMappingService.DeleteAsync(productHandlingUnitTypeMapping);
+        Clients.Others.ProductHandlingUnitTypeMapping_Deleted(productHandlingUnitTypeMapping);
         return result;
     }
 
@@ -1851,24 +1851,24 @@ public class ApiHub : Hub<IApiHubClient>, IApiHub
         return result;
     }
 
-    public async Task<PackSpec> PackSpec_AddAsync(PackSpec driver)
+    public async Task<PackSpec> PackSpec_AddAsync(PackSpec packSpec)
     {
-        var result = await _packSpecService.AddAsync(driver);
-        Clients.Others.PackSpec_Created(driver);
+        var result = await _packSpecService.AddAsync(packSpec);
+        Clients.Others.PackSpec_Created(packSpec);
         return result;
     }
 
-    public async Task<PackSpec> PackSpec_UpdateAsync(PackSpec driver)
+    public async Task<PackSpec> PackSpec_UpdateAsync(PackSpec packSpec)
     {
-        var result = await _packSpecService.UpdateAsync(driver);
-        Clients.Others.PackSpec_Updated(driver);
+        var result = await _packSpecService.UpdateAsync(packSpec);
+        Clients.Others.PackSpec_Updated(packSpec);
         return result;
     }
 
-    public async Task<bool> PackSpec_DeleteAsync(PackSpec driver)
+    public async Task<bool> PackSpec_DeleteAsync(PackSpec packSpec)
     {
-        var result = await _packSpecService.DeleteAsync(driver);
-        Clients.Others.PackSpec_Deleted(driver);
+        var result = await _packSpecService.DeleteAsync(packSpec);
+        Clients.Others.PackSpec_Deleted(packSpec);
         return result;
     }
 
@@ -3122,19 +3122,19 @@ public class ApiHub : Hub<IApiHubClient>, IApiHub
         return result;
     }
 
-    public async Task<User> User_UpdateAsync(User customer)
+    public async Task<User> User_UpdateAsync(User user)
     {
-        var result = await _userService.UpdateAsync(customer);
-        Clients.Others.User_Updated(customer);
+        var result = await _userService.UpdateAsync(user);
+        Clients.Others.User_Updated(user);
         return result;
     }
 
-    public async Task<bool> User_DeleteAsync(User customer)
+    public async Task<bool> User_DeleteAsync(User user)
     {
-        var result = await _userService.DeleteAsync(customer);
+        var result = await _userService.DeleteAsync(user);
         if (result)
         {
-            Clients.Others.User_Deleted(customer);
+            Clients.Others.User_Deleted(user);
         }
         return result;
     }

@@ -10,7 +10,6 @@ using Shared.Interfaces;
 using Shared.Services;
 using NuGet.Versioning;
 using Velopack;
-using Velopack.Locators;
 using SemanticVersion = NuGet.Versioning.SemanticVersion;
 using EFCoreSecondLevelCacheInterceptor;
 using System.Security.Cryptography;
@@ -358,10 +357,7 @@ public class ApiHub : Hub<IApiHubClient>, IApiHub
         );
         File.Copy(srcPath, destPath, overwrite: true);
 
-        UpdateOptions? options = null;
-        string exeDirPath = Path.GetFullPath(asset.FileName);
-        IVelopackLocator? locator = null;
-        var mgr = new UpdateManager(exeDirPath, options, locator);
+        var mgr = new UpdateManager(Path.GetFullPath(asset.FileName));
         mgr.WaitExitThenApplyUpdates(asset, silent: true, restart: true);
         Task.Run(async () =>
         {

@@ -10,7 +10,6 @@ using Shared.Interfaces;
 using Shared.Services;
 using NuGet.Versioning;
 using Velopack;
-using Velopack.Locators;
 using SemanticVersion = NuGet.Versioning.SemanticVersion;
 using EFCoreSecondLevelCacheInterceptor;
 using System.Security.Cryptography;
@@ -68,7 +67,7 @@ public class ApiHub : Hub<IApiHubClient>, IApiHub
     private readonly IProductPackagingService _productPackagingService;
     private readonly IProductPackagingTypeService _productPackagingTypeService;
     private readonly IProductTypeService _productTypeService;
-    private readonly IProductEggSizeMappingService _ProductEggSizeMappingService;
+    private readonly IProductEggSizeMappingService _productEggSizeMappingService;
     private readonly IProductHandlingUnitTypeMappingService _productHandlingUnitTypeMappingService;
     private readonly IProductionBatchService _productionBatchService;
     private readonly IProductionRunService _productionRunService;
@@ -148,7 +147,7 @@ public class ApiHub : Hub<IApiHubClient>, IApiHub
         IProductionRunStatusService productionRunStatusService,
         IProductionRunSupplyStatusService productionRunSupplyStatusService,
         IProductionStateService productionStateService,
-        IProductEggSizeMappingService ProductEggSizeMappingService,
+        IProductEggSizeMappingService productEggSizeMappingService,
         IProductService productService,
         ISequenceCounterService sequenceCounterService,
         ISeriesService seriesService,
@@ -215,7 +214,7 @@ public class ApiHub : Hub<IApiHubClient>, IApiHub
         _productPackagingService = productPackagingService;
         _productPackagingTypeService = productPackagingTypeService;
         _productTypeService = productTypeService;
-        _ProductEggSizeMappingService = ProductEggSizeMappingService;
+        _productEggSizeMappingService = productEggSizeMappingService;
         _productService = productService;
         _productionBatchService = productionBatchService;
         _productionRunService = productionRunService;
@@ -358,10 +357,7 @@ public class ApiHub : Hub<IApiHubClient>, IApiHub
         );
         File.Copy(srcPath, destPath, overwrite: true);
 
-        UpdateOptions? options = null;
-        string exeDirPath = Path.GetFullPath(asset.FileName);
-        IVelopackLocator? locator = null;
-        var mgr = new UpdateManager(exeDirPath, options, locator);
+        var mgr = new UpdateManager(Path.GetFullPath(asset.FileName));
         mgr.WaitExitThenApplyUpdates(asset, silent: true, restart: true);
         Task.Run(async () =>
         {
@@ -501,9 +497,9 @@ public class ApiHub : Hub<IApiHubClient>, IApiHub
         return result;
     }
 
-    public async Task<SaveManyResult> Carrier_SaveManyAsync(List<Carrier> customers)
+    public async Task<SaveManyResult> Carrier_SaveManyAsync(List<Carrier> carriers)
     {
-        var result = await _carrierService.SaveManyAsync(customers);
+        var result = await _carrierService.SaveManyAsync(carriers);
         Clients.Others.Carriers_Changed(result.CreatedCount, result.UpdatedCount, 0);
         return result;
     }
@@ -949,9 +945,9 @@ public class ApiHub : Hub<IApiHubClient>, IApiHub
         return result;
     }
 
-    public async Task<Driver?> Driver_FindByIdAsync(Guid seriesId, string[]? includes = null)
+    public async Task<Driver?> Driver_FindByIdAsync(Guid id, string[]? includes = null)
     {
-        Driver? result = await _driverService.FindByIdAsync(seriesId, includes);
+        Driver? result = await _driverService.FindByIdAsync(id, includes);
         return result;
     }
 
@@ -1573,24 +1569,24 @@ public class ApiHub : Hub<IApiHubClient>, IApiHub
         return result;
     }
 
-    public async Task<ProductHandlingUnitTypeMapping> ProductHandlingUnitTypeMapping_AddAsync(ProductHandlingUnitTypeMapping handlingUnitType)
+    public async Task<ProductHandlingUnitTypeMapping> ProductHandlingUnitTypeMapping_AddAsync(ProductHandlingUnitTypeMapping productHandlingUnitTypeMapping)
     {
-        var result = await _productHandlingUnitTypeMappingService.AddAsync(handlingUnitType);
-        Clients.Others.ProductHandlingUnitTypeMapping_Created(handlingUnitType);
+        var result = await _productHandlingUnitTypeMappingService.AddAsync(productHandlingUnitTypeMapping);
+        Clients.Others.ProductHandlingUnitTypeMapping_Created(productHandlingUnitTypeMapping);
         return result;
     }
 
-    public async Task<ProductHandlingUnitTypeMapping> ProductHandlingUnitTypeMapping_UpdateAsync(ProductHandlingUnitTypeMapping handlingUnitType)
+    public async Task<ProductHandlingUnitTypeMapping> ProductHandlingUnitTypeMapping_UpdateAsync(ProductHandlingUnitTypeMapping productHandlingUnitTypeMapping)
     {
-        var result = await _productHandlingUnitTypeMappingService.UpdateAsync(handlingUnitType);
-        Clients.Others.ProductHandlingUnitTypeMapping_Updated(handlingUnitType);
+        var result = await _productHandlingUnitTypeMappingService.UpdateAsync(productHandlingUnitTypeMapping);
+        Clients.Others.ProductHandlingUnitTypeMapping_Updated(productHandlingUnitTypeMapping);
         return result;
     }
 
-    public async Task<bool> ProductHandlingUnitTypeMapping_DeleteAsync(ProductHandlingUnitTypeMapping handlingUnitType)
+    public async Task<bool> ProductHandlingUnitTypeMapping_DeleteAsync(ProductHandlingUnitTypeMapping productHandlingUnitTypeMapping)
     {
-        var result = await _productHandlingUnitTypeMappingService.DeleteAsync(handlingUnitType);
-        Clients.Others.ProductHandlingUnitTypeMapping_Deleted(handlingUnitType);
+        var result = await _productHandlingUnitTypeMappingService.DeleteAsync(productHandlingUnitTypeMapping);
+        Clients.Others.ProductHandlingUnitTypeMapping_Deleted(productHandlingUnitTypeMapping);
         return result;
     }
 
@@ -1851,24 +1847,24 @@ public class ApiHub : Hub<IApiHubClient>, IApiHub
         return result;
     }
 
-    public async Task<PackSpec> PackSpec_AddAsync(PackSpec driver)
+    public async Task<PackSpec> PackSpec_AddAsync(PackSpec packSpec)
     {
-        var result = await _packSpecService.AddAsync(driver);
-        Clients.Others.PackSpec_Created(driver);
+        var result = await _packSpecService.AddAsync(packSpec);
+        Clients.Others.PackSpec_Created(packSpec);
         return result;
     }
 
-    public async Task<PackSpec> PackSpec_UpdateAsync(PackSpec driver)
+    public async Task<PackSpec> PackSpec_UpdateAsync(PackSpec packSpec)
     {
-        var result = await _packSpecService.UpdateAsync(driver);
-        Clients.Others.PackSpec_Updated(driver);
+        var result = await _packSpecService.UpdateAsync(packSpec);
+        Clients.Others.PackSpec_Updated(packSpec);
         return result;
     }
 
-    public async Task<bool> PackSpec_DeleteAsync(PackSpec driver)
+    public async Task<bool> PackSpec_DeleteAsync(PackSpec packSpec)
     {
-        var result = await _packSpecService.DeleteAsync(driver);
-        Clients.Others.PackSpec_Deleted(driver);
+        var result = await _packSpecService.DeleteAsync(packSpec);
+        Clients.Others.PackSpec_Deleted(packSpec);
         return result;
     }
 
@@ -2029,44 +2025,44 @@ public class ApiHub : Hub<IApiHubClient>, IApiHub
 
     public async Task<List<ProductEggSizeMapping>> ProductEggSizeMapping_GetAllAsync(ProductEggSizeMappingFilter? filter = null, string[]? includes = null, bool includeDeleted = false)
     {
-        var result = await _ProductEggSizeMappingService.GetAllAsync(filter, includes, includeDeleted);
+        var result = await _productEggSizeMappingService.GetAllAsync(filter, includes, includeDeleted);
         return result;
     }
 
     public async Task<List<ProductEggSizeMapping>> ProductEggSizeMapping_GetUpdatedSinceAsync(DateTime dateTime, string[]? includes = null, bool includeDeleted = false)
     {
-        List<ProductEggSizeMapping> result = await _ProductEggSizeMappingService.GetUpdatedSinceAsync(dateTime, includes, includeDeleted);
+        List<ProductEggSizeMapping> result = await _productEggSizeMappingService.GetUpdatedSinceAsync(dateTime, includes, includeDeleted);
         return result;
     }
 
     public async Task<ProductEggSizeMapping?> ProductEggSizeMapping_FindByIdAsync(Guid id, string[]? includes = null)
     {
-        ProductEggSizeMapping? result = await _ProductEggSizeMappingService.FindByIdAsync(id, includes);
+        ProductEggSizeMapping? result = await _productEggSizeMappingService.FindByIdAsync(id, includes);
         return result;
     }
 
     public async Task<List<ProductEggSizeMapping>> ProductEggSizeMapping_GetByProductIdAsync(Guid productId, string[]? includes = null)
     {
-        List<ProductEggSizeMapping> result = await _ProductEggSizeMappingService.GetByProductIdAsync(productId, includes);
+        List<ProductEggSizeMapping> result = await _productEggSizeMappingService.GetByProductIdAsync(productId, includes);
         return result;
     }
 
-    public async Task<ProductEggSizeMapping> ProductEggSizeMapping_AddAsync(ProductEggSizeMapping ProductEggSizeMapping)
+    public async Task<ProductEggSizeMapping> ProductEggSizeMapping_AddAsync(ProductEggSizeMapping productEggSizeMapping)
     {
-        var result = await _ProductEggSizeMappingService.AddAsync(ProductEggSizeMapping);
+        var result = await _productEggSizeMappingService.AddAsync(productEggSizeMapping);
         return result;
     }
 
-    public async Task<ProductEggSizeMapping> ProductEggSizeMapping_UpdateAsync(ProductEggSizeMapping ProductEggSizeMapping)
+    public async Task<ProductEggSizeMapping> ProductEggSizeMapping_UpdateAsync(ProductEggSizeMapping productEggSizeMapping)
     {
-        var result = await _ProductEggSizeMappingService.UpdateAsync(ProductEggSizeMapping);
+        var result = await _productEggSizeMappingService.UpdateAsync(productEggSizeMapping);
         return result;
     }
 
     public async Task<bool> ProductEggSizeMapping_DeleteAsync(
-        ProductEggSizeMapping ProductEggSizeMapping)
+        ProductEggSizeMapping productEggSizeMapping)
     {
-        var result = await _ProductEggSizeMappingService.DeleteAsync(ProductEggSizeMapping);
+        var result = await _productEggSizeMappingService.DeleteAsync(productEggSizeMapping);
         return result;
     }
 
@@ -3122,19 +3118,19 @@ public class ApiHub : Hub<IApiHubClient>, IApiHub
         return result;
     }
 
-    public async Task<User> User_UpdateAsync(User customer)
+    public async Task<User> User_UpdateAsync(User user)
     {
-        var result = await _userService.UpdateAsync(customer);
-        Clients.Others.User_Updated(customer);
+        var result = await _userService.UpdateAsync(user);
+        Clients.Others.User_Updated(user);
         return result;
     }
 
-    public async Task<bool> User_DeleteAsync(User customer)
+    public async Task<bool> User_DeleteAsync(User user)
     {
-        var result = await _userService.DeleteAsync(customer);
+        var result = await _userService.DeleteAsync(user);
         if (result)
         {
-            Clients.Others.User_Deleted(customer);
+            Clients.Others.User_Deleted(user);
         }
         return result;
     }

@@ -106,20 +106,19 @@ public static partial class HubConnectionExtensions
         ) => connection.InvokeAsync<global::System.Collections.Generic.List<global::Shared.Common.Entities.DocumentLine>>(nameof(DocumentLine_GetByDocumentIdAsync), documentId, includes);
 
         /// <summary>
-        /// The argument is a DocumentLine even though the parameter is called document. Only its
-        /// position and type matter on the wire.
+        /// The argument is a DocumentLine. Only its position and type matter on the wire.
         /// </summary>
         public global::System.Threading.Tasks.Task<global::Shared.Common.Entities.DocumentLine> DocumentLine_AddAsync(
-            global::Shared.Common.Entities.DocumentLine document
-        ) => connection.InvokeAsync<global::Shared.Common.Entities.DocumentLine>(nameof(DocumentLine_AddAsync), document);
+            global::Shared.Common.Entities.DocumentLine documentLine
+        ) => connection.InvokeAsync<global::Shared.Common.Entities.DocumentLine>(nameof(DocumentLine_AddAsync), documentLine);
 
         /// <summary>
         /// Same shape as DocumentLine_AddAsync; the server method name is taken from this member's
         /// name.
         /// </summary>
         public global::System.Threading.Tasks.Task<global::Shared.Common.Entities.DocumentLine> DocumentLine_UpdateAsync(
-            global::Shared.Common.Entities.DocumentLine document
-        ) => connection.InvokeAsync<global::Shared.Common.Entities.DocumentLine>(nameof(DocumentLine_UpdateAsync), document);
+            global::Shared.Common.Entities.DocumentLine documentLine
+        ) => connection.InvokeAsync<global::Shared.Common.Entities.DocumentLine>(nameof(DocumentLine_UpdateAsync), documentLine);
 
         /// <summary>
         /// The lines are looked up by documentLineId. includes is sent unchanged.
@@ -190,9 +189,9 @@ public static partial class HubConnectionExtensions
         /// the server method.
         /// </summary>
         public global::System.Threading.Tasks.Task<global::Shared.Common.Entities.Driver> Driver_FindByIdAsync(
-            global::System.Guid seriesId,
+            global::System.Guid id,
             string[] includes
-        ) => connection.InvokeAsync<global::Shared.Common.Entities.Driver>(nameof(Driver_FindByIdAsync), seriesId, includes);
+        ) => connection.InvokeAsync<global::Shared.Common.Entities.Driver>(nameof(Driver_FindByIdAsync), id, includes);
 
         public global::System.Threading.Tasks.Task<global::Shared.Common.Entities.Driver> Driver_FindByCodeAsync(
             string code,
@@ -312,13 +311,13 @@ public static partial class HubConnectionExtensions
         ) => connection.InvokeAsync<global::Shared.Common.Entities.EggGraderProductionSystemMapping>(nameof(EggGraderProductionSystemMapping_FindByIdAsync), id, includes);
 
         /// <summary>
-        /// The argument is named id but selects mappings by egg grader. It is sent positionally
-        /// like every other argument.
+        /// The argument selects mappings by egg grader. It is sent positionally like every other
+        /// argument.
         /// </summary>
         public global::System.Threading.Tasks.Task<global::System.Collections.Generic.List<global::Shared.Common.Entities.EggGraderProductionSystemMapping>> EggGraderProductionSystemMapping_GetByEggGraderIdAsync(
-            global::System.Guid id,
+            global::System.Guid eggGraderId,
             string[] includes
-        ) => connection.InvokeAsync<global::System.Collections.Generic.List<global::Shared.Common.Entities.EggGraderProductionSystemMapping>>(nameof(EggGraderProductionSystemMapping_GetByEggGraderIdAsync), id, includes);
+        ) => connection.InvokeAsync<global::System.Collections.Generic.List<global::Shared.Common.Entities.EggGraderProductionSystemMapping>>(nameof(EggGraderProductionSystemMapping_GetByEggGraderIdAsync), eggGraderId, includes);
 
         public global::System.Threading.Tasks.Task<global::Shared.Common.Entities.EggGraderProductionSystemMapping> EggGraderProductionSystemMapping_AddAsync(
             global::Shared.Common.Entities.EggGraderProductionSystemMapping eggGraderProductionSystemMapping

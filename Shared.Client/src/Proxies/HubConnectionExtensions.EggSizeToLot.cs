@@ -96,8 +96,8 @@ public static partial class HubConnectionExtensions
         /// The whole list goes in one invocation, so its serialized size is limited by the largest
         /// message the connection accepts.
         /// </summary>
-        public Task<SaveManyResult> Employee_SaveManyAsync(List<Employee> employee)
-            => connection.InvokeAsync<SaveManyResult>("Employee_SaveManyAsync", employee);
+        public Task<SaveManyResult> Employee_SaveManyAsync(List<Employee> employees)
+            => connection.InvokeAsync<SaveManyResult>("Employee_SaveManyAsync", employees);
 
         // HandlingUnit
         public Task<HandlingUnit> HandlingUnit_FindByIdAsync(Guid handlingUnitId, string[] includes)

@@ -35,12 +35,12 @@ public static partial class HubConnectionExtensions
             connection.InvokeAsync<Shared.Common.Entities.PackSpec>("PackSpec_GetNextAsync", currentId, orderCriteria, includes);
         public System.Threading.Tasks.Task<Shared.Common.Entities.PackSpec> PackSpec_GetPreviousAsync(global::System.Guid currentId, System.Collections.Generic.List<Shared.Common.ValueObjects.OrderCriterion<Shared.Common.Entities.PackSpec>> orderCriteria, string[] includes) =>
             connection.InvokeAsync<Shared.Common.Entities.PackSpec>("PackSpec_GetPreviousAsync", currentId, orderCriteria, includes);
-        public System.Threading.Tasks.Task<Shared.Common.Entities.PackSpec> PackSpec_AddAsync(Shared.Common.Entities.PackSpec driver) =>
-            connection.InvokeAsync<Shared.Common.Entities.PackSpec>("PackSpec_AddAsync", driver);
-        public System.Threading.Tasks.Task<Shared.Common.Entities.PackSpec> PackSpec_UpdateAsync(Shared.Common.Entities.PackSpec driver) =>
-            connection.InvokeAsync<Shared.Common.Entities.PackSpec>("PackSpec_UpdateAsync", driver);
-        public System.Threading.Tasks.Task<bool> PackSpec_DeleteAsync(Shared.Common.Entities.PackSpec driver) =>
-            connection.InvokeAsync<bool>("PackSpec_DeleteAsync", driver);
+        public System.Threading.Tasks.Task<Shared.Common.Entities.PackSpec> PackSpec_AddAsync(Shared.Common.Entities.PackSpec packSpec) =>
+            connection.InvokeAsync<Shared.Common.Entities.PackSpec>("PackSpec_AddAsync", packSpec);
+        public System.Threading.Tasks.Task<Shared.Common.Entities.PackSpec> PackSpec_UpdateAsync(Shared.Common.Entities.PackSpec packSpec) =>
+            connection.InvokeAsync<Shared.Common.Entities.PackSpec>("PackSpec_UpdateAsync", packSpec);
+        public System.Threading.Tasks.Task<bool> PackSpec_DeleteAsync(Shared.Common.Entities.PackSpec packSpec) =>
+            connection.InvokeAsync<bool>("PackSpec_DeleteAsync", packSpec);
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Shared.Common.Entities.PackSpecLevel>> PackSpecLevel_GetAllAsync(string[] includes, bool includeDeleted) =>
             connection.InvokeAsync<System.Collections.Generic.List<Shared.Common.Entities.PackSpecLevel>>("PackSpecLevel_GetAllAsync", includes, includeDeleted);
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Shared.Common.Entities.PackSpecMaterial>> PackSpecMaterial_GetAllAsync(string[] includes, bool includeDeleted) =>
@@ -93,26 +93,26 @@ public static partial class HubConnectionExtensions
             connection.InvokeAsync<System.Collections.Generic.List<Shared.Common.Entities.ProductHandlingUnitTypeMapping>>("ProductHandlingUnitTypeMapping_GetUpdatedSinceAsync", dateTime, includes, includeDeleted);
         public System.Threading.Tasks.Task<Shared.Common.PaginatedResult<Shared.Common.Entities.ProductHandlingUnitTypeMapping>> ProductHandlingUnitTypeMapping_GetPaginatedAsync(int pageNumber, int pageSize, string search, string[] includes) =>
             connection.InvokeAsync<Shared.Common.PaginatedResult<Shared.Common.Entities.ProductHandlingUnitTypeMapping>>("ProductHandlingUnitTypeMapping_GetPaginatedAsync", pageNumber, pageSize, search, includes);
-        public System.Threading.Tasks.Task<Shared.Common.Entities.ProductHandlingUnitTypeMapping> ProductHandlingUnitTypeMapping_AddAsync(Shared.Common.Entities.ProductHandlingUnitTypeMapping handlingUnitType) =>
-            connection.InvokeAsync<Shared.Common.Entities.ProductHandlingUnitTypeMapping>("ProductHandlingUnitTypeMapping_AddAsync", handlingUnitType);
-        public System.Threading.Tasks.Task<Shared.Common.Entities.ProductHandlingUnitTypeMapping> ProductHandlingUnitTypeMapping_UpdateAsync(Shared.Common.Entities.ProductHandlingUnitTypeMapping handlingUnitType) =>
-            connection.InvokeAsync<Shared.Common.Entities.ProductHandlingUnitTypeMapping>("ProductHandlingUnitTypeMapping_UpdateAsync", handlingUnitType);
-        public System.Threading.Tasks.Task<bool> ProductHandlingUnitTypeMapping_DeleteAsync(Shared.Common.Entities.ProductHandlingUnitTypeMapping handlingUnitType) =>
-            connection.InvokeAsync<bool>("ProductHandlingUnitTypeMapping_DeleteAsync", handlingUnitType);
+        public System.Threading.Tasks.Task<Shared.Common.Entities.ProductHandlingUnitTypeMapping> ProductHandlingUnitTypeMapping_AddAsync(Shared.Common.Entities.ProductHandlingUnitTypeMapping productHandlingUnitTypeMapping) =>
+            connection.InvokeAsync<Shared.Common.Entities.ProductHandlingUnitTypeMapping>("ProductHandlingUnitTypeMapping_AddAsync", productHandlingUnitTypeMapping);
+        public System.Threading.Tasks.Task<Shared.Common.Entities.ProductHandlingUnitTypeMapping> ProductHandlingUnitTypeMapping_UpdateAsync(Shared.Common.Entities.ProductHandlingUnitTypeMapping productHandlingUnitTypeMapping) =>
+            connection.InvokeAsync<Shared.Common.Entities.ProductHandlingUnitTypeMapping>("ProductHandlingUnitTypeMapping_UpdateAsync", productHandlingUnitTypeMapping);
+        public System.Threading.Tasks.Task<bool> ProductHandlingUnitTypeMapping_DeleteAsync(Shared.Common.Entities.ProductHandlingUnitTypeMapping productHandlingUnitTypeMapping) =>
+            connection.InvokeAsync<bool>("ProductHandlingUnitTypeMapping_DeleteAsync", productHandlingUnitTypeMapping);
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Shared.Common.Entities.ProductEggSizeMapping>> ProductEggSizeMapping_GetAllAsync(Shared.Common.Filters.ProductEggSizeMappingFilter filter, string[] includes, bool includeDeleted) =>
             connection.InvokeAsync<System.Collections.Generic.List<Shared.Common.Entities.ProductEggSizeMapping>>("ProductEggSizeMapping_GetAllAsync", filter, includes, includeDeleted);
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Shared.Common.Entities.ProductEggSizeMapping>> ProductEggSizeMapping_GetUpdatedSinceAsync(System.DateTime dateTime, string[] includes, bool includeDeleted) =>
             connection.InvokeAsync<System.Collections.Generic.List<Shared.Common.Entities.ProductEggSizeMapping>>("ProductEggSizeMapping_GetUpdatedSinceAsync", dateTime, includes, includeDeleted);
         public System.Threading.Tasks.Task<Shared.Common.Entities.ProductEggSizeMapping> ProductEggSizeMapping_FindByIdAsync(global::System.Guid id, string[] includes) =>
             connection.InvokeAsync<Shared.Common.Entities.ProductEggSizeMapping>("ProductEggSizeMapping_FindByIdAsync", id, includes);
-        public System.Threading.Tasks.Task<System.Collections.Generic.List<Shared.Common.Entities.ProductEggSizeMapping>> ProductEggSizeMapping_GetByProductIdAsync(global::System.Guid id, string[] includes) =>
-            connection.InvokeAsync<System.Collections.Generic.List<Shared.Common.Entities.ProductEggSizeMapping>>("ProductEggSizeMapping_GetByProductIdAsync", id, includes);
-        public System.Threading.Tasks.Task<Shared.Common.Entities.ProductEggSizeMapping> ProductEggSizeMapping_AddAsync(Shared.Common.Entities.ProductEggSizeMapping ProductEggSizeMapping) =>
-            connection.InvokeAsync<Shared.Common.Entities.ProductEggSizeMapping>("ProductEggSizeMapping_AddAsync", ProductEggSizeMapping);
-        public System.Threading.Tasks.Task<Shared.Common.Entities.ProductEggSizeMapping> ProductEggSizeMapping_UpdateAsync(Shared.Common.Entities.ProductEggSizeMapping ProductEggSizeMapping) =>
-            connection.InvokeAsync<Shared.Common.Entities.ProductEggSizeMapping>("ProductEggSizeMapping_UpdateAsync", ProductEggSizeMapping);
-        public System.Threading.Tasks.Task<bool> ProductEggSizeMapping_DeleteAsync(Shared.Common.Entities.ProductEggSizeMapping ProductEggSizeMapping) =>
-            connection.InvokeAsync<bool>("ProductEggSizeMapping_DeleteAsync", ProductEggSizeMapping);
+        public System.Threading.Tasks.Task<System.Collections.Generic.List<Shared.Common.Entities.ProductEggSizeMapping>> ProductEggSizeMapping_GetByProductIdAsync(global::System.Guid productId, string[] includes) =>
+            connection.InvokeAsync<System.Collections.Generic.List<Shared.Common.Entities.ProductEggSizeMapping>>("ProductEggSizeMapping_GetByProductIdAsync", productId, includes);
+        public System.Threading.Tasks.Task<Shared.Common.Entities.ProductEggSizeMapping> ProductEggSizeMapping_AddAsync(Shared.Common.Entities.ProductEggSizeMapping productEggSizeMapping) =>
+            connection.InvokeAsync<Shared.Common.Entities.ProductEggSizeMapping>("ProductEggSizeMapping_AddAsync", productEggSizeMapping);
+        public System.Threading.Tasks.Task<Shared.Common.Entities.ProductEggSizeMapping> ProductEggSizeMapping_UpdateAsync(Shared.Common.Entities.ProductEggSizeMapping productEggSizeMapping) =>
+            connection.InvokeAsync<Shared.Common.Entities.ProductEggSizeMapping>("ProductEggSizeMapping_UpdateAsync", productEggSizeMapping);
+        public System.Threading.Tasks.Task<bool> ProductEggSizeMapping_DeleteAsync(Shared.Common.Entities.ProductEggSizeMapping productEggSizeMapping) =>
+            connection.InvokeAsync<bool>("ProductEggSizeMapping_DeleteAsync", productEggSizeMapping);
         public System.Threading.Tasks.Task<Shared.Common.Entities.ProductionBatch> ProductionBatch_FindByIdAsync(global::System.Guid productionBatchId, string[] includes) =>
             connection.InvokeAsync<Shared.Common.Entities.ProductionBatch>("ProductionBatch_FindByIdAsync", productionBatchId, includes);
         public System.Threading.Tasks.Task<System.Collections.Generic.List<Shared.Common.Entities.ProductionBatch>> ProductionBatch_GetAllAsync(Shared.Common.Filters.ProductionBatchFilter filter, string[] includes, bool includeDeleted) =>

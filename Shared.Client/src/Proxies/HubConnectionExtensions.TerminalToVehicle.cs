@@ -29,9 +29,9 @@ public static partial class HubConnectionExtensions
         /// The declared result is non-nullable, but nothing here checks it at run time. The caller
         /// gets whatever the server returns.
         /// </summary>
-        public Task<Terminal> Terminal_AddAsync(Terminal supplier) => connection.InvokeAsync<Terminal>(nameof(Terminal_AddAsync), supplier);
-        public Task<Terminal> Terminal_UpdateAsync(Terminal supplier) => connection.InvokeAsync<Terminal>(nameof(Terminal_UpdateAsync), supplier);
-        public Task<bool> Terminal_DeleteAsync(Terminal supplier) => connection.InvokeAsync<bool>(nameof(Terminal_DeleteAsync), supplier);
+        public Task<Terminal> Terminal_AddAsync(Terminal terminal) => connection.InvokeAsync<Terminal>(nameof(Terminal_AddAsync), terminal);
+        public Task<Terminal> Terminal_UpdateAsync(Terminal terminal) => connection.InvokeAsync<Terminal>(nameof(Terminal_UpdateAsync), terminal);
+        public Task<bool> Terminal_DeleteAsync(Terminal terminal) => connection.InvokeAsync<bool>(nameof(Terminal_DeleteAsync), terminal);
         /// <summary>
         /// numCopies is forwarded unchecked, so zero or negative values reach the server as given.
         /// A null handlingUnitIdentifiers is sent as null, and an empty list as an empty array. The
@@ -137,9 +137,9 @@ public static partial class HubConnectionExtensions
         /// The parameter name is not part of the hub call. Only its position and type matter to the
         /// server.
         /// </summary>
-        public Task<User> User_AddAsync(User customer) => connection.InvokeAsync<User>(nameof(User_AddAsync), customer);
-        public Task<User> User_UpdateAsync(User customer) => connection.InvokeAsync<User>(nameof(User_UpdateAsync), customer);
-        public Task<bool> User_DeleteAsync(User customer) => connection.InvokeAsync<bool>(nameof(User_DeleteAsync), customer);
+        public Task<User> User_AddAsync(User user) => connection.InvokeAsync<User>(nameof(User_AddAsync), user);
+        public Task<User> User_UpdateAsync(User user) => connection.InvokeAsync<User>(nameof(User_UpdateAsync), user);
+        public Task<bool> User_DeleteAsync(User user) => connection.InvokeAsync<bool>(nameof(User_DeleteAsync), user);
         public Task<List<Vehicle>> Vehicle_GetAllAsync(string[] includes, bool includeDeleted) => connection.InvokeAsync<List<Vehicle>>(nameof(Vehicle_GetAllAsync), includes, includeDeleted);
     }
 }

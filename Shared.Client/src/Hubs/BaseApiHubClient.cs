@@ -170,22 +170,21 @@ namespace Shared.Client.Hubs
         }
 
         /// <summary>
-        /// The parameter is named eggGrader, but the entity is an EggGraderProduct, and the raised
-        /// event is typed by that entity.
+        /// The entity is an EggGraderProduct, and the raised event is typed by that entity.
         /// </summary>
-        public virtual async Task EggGraderProduct_Created(EggGraderProduct eggGrader)
+        public virtual async Task EggGraderProduct_Created(EggGraderProduct eggGraderProduct)
         {
-            await _entityEventStore.Raise(new EntityCreatedEvent<EggGraderProduct>(eggGrader));
+            await _entityEventStore.Raise(new EntityCreatedEvent<EggGraderProduct>(eggGraderProduct));
         }
 
-        public virtual async Task EggGraderProduct_Updated(EggGraderProduct eggGrader)
+        public virtual async Task EggGraderProduct_Updated(EggGraderProduct eggGraderProduct)
         {
-            await _entityEventStore.Raise(new EntityUpdatedEvent<EggGraderProduct>(eggGrader));
+            await _entityEventStore.Raise(new EntityUpdatedEvent<EggGraderProduct>(eggGraderProduct));
         }
 
-        public virtual async Task EggGraderProduct_Deleted(EggGraderProduct eggGrader)
+        public virtual async Task EggGraderProduct_Deleted(EggGraderProduct eggGraderProduct)
         {
-            await _entityEventStore.Raise(new EntityDeletedEvent<EggGraderProduct>(eggGrader));
+            await _entityEventStore.Raise(new EntityDeletedEvent<EggGraderProduct>(eggGraderProduct));
         }
 
         public virtual async Task EggSize_Created(EggSize eggSize)
@@ -333,22 +332,22 @@ namespace Shared.Client.Hubs
         }
 
         /// <summary>
-        /// The parameter name refers to a handling unit type, but the value passed on is the
-        /// mapping entity, and the events are typed on ProductHandlingUnitTypeMapping.
+        /// The value passed on is the mapping entity, and the events are typed on
+        /// ProductHandlingUnitTypeMapping.
         /// </summary>
-        public virtual async Task ProductHandlingUnitTypeMapping_Created(ProductHandlingUnitTypeMapping handlingUnitType)
+        public virtual async Task ProductHandlingUnitTypeMapping_Created(ProductHandlingUnitTypeMapping productHandlingUnitTypeMapping)
         {
-            await _entityEventStore.Raise(new EntityCreatedEvent<ProductHandlingUnitTypeMapping>(handlingUnitType));
+            await _entityEventStore.Raise(new EntityCreatedEvent<ProductHandlingUnitTypeMapping>(productHandlingUnitTypeMapping));
         }
 
-        public virtual async Task ProductHandlingUnitTypeMapping_Updated(ProductHandlingUnitTypeMapping handlingUnitType)
+        public virtual async Task ProductHandlingUnitTypeMapping_Updated(ProductHandlingUnitTypeMapping productHandlingUnitTypeMapping)
         {
-            await _entityEventStore.Raise(new EntityUpdatedEvent<ProductHandlingUnitTypeMapping>(handlingUnitType));
+            await _entityEventStore.Raise(new EntityUpdatedEvent<ProductHandlingUnitTypeMapping>(productHandlingUnitTypeMapping));
         }
 
-        public virtual async Task ProductHandlingUnitTypeMapping_Deleted(ProductHandlingUnitTypeMapping handlingUnitType)
+        public virtual async Task ProductHandlingUnitTypeMapping_Deleted(ProductHandlingUnitTypeMapping productHandlingUnitTypeMapping)
         {
-            await _entityEventStore.Raise(new EntityDeletedEvent<ProductHandlingUnitTypeMapping>(handlingUnitType));
+            await _entityEventStore.Raise(new EntityDeletedEvent<ProductHandlingUnitTypeMapping>(productHandlingUnitTypeMapping));
         }
 
         public virtual async Task ProductPackagingType_Created(ProductPackagingType productPackagingType)

@@ -8,9 +8,9 @@ public class ApiActivityStatusService : IActivityStatusService
 {
     private readonly IApiClient _apiClient;
 
-    public ApiActivityStatusService(IApiClient apiCLient)
+    public ApiActivityStatusService(IApiClient apiClient)
     {
-        this._apiClient = apiCLient;
+        this._apiClient = apiClient;
     }
 
     public async Task<List<ActivityStatus>> GetAllAsync(string[]? includes = null, bool includeDeleted = false)

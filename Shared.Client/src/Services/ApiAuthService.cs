@@ -8,9 +8,9 @@ public class ApiAuthService : IAuthService
     private readonly IApiClient _apiClient;
 
 
-    public ApiAuthService(IApiClient apiCLient)
+    public ApiAuthService(IApiClient apiClient)
     {
-        this._apiClient = apiCLient;
+        this._apiClient = apiClient;
     }
 
     public async Task<AuthLoginResult> Login(string username, string password)

@@ -8,9 +8,9 @@ public class ApiBOMService : IBOMService
 {
     private readonly IApiClient _apiClient;
 
-    public ApiBOMService(IApiClient apiCLient)
+    public ApiBOMService(IApiClient apiClient)
     {
-        this._apiClient = apiCLient;
+        this._apiClient = apiClient;
     }
 
     public async Task<BOM?> FindByIdAsync(Guid id, string[]? includes = null)

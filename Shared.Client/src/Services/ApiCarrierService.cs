@@ -17,9 +17,9 @@ public class ApiCarrierService : ICarrierService
 	private readonly IApiClient _apiClient;
 	private readonly IEntityEventStore _entityEventStore;
 
-	public ApiCarrierService(IApiClient apiCLient, IEntityEventStore entityEventStore)
+	public ApiCarrierService(IApiClient apiClient, IEntityEventStore entityEventStore)
 	{
-		_apiClient = apiCLient;
+		_apiClient = apiClient;
 		_entityEventStore = entityEventStore;
 	}
 

@@ -17,9 +17,9 @@ public class ApiCustomerService : ICustomerService
 	private readonly IApiClient _apiClient;
 	private readonly IEntityEventStore _entityEventStore;
 
-	public ApiCustomerService(IApiClient apiCLient, IEntityEventStore entityEventStore)
+	public ApiCustomerService(IApiClient apiClient, IEntityEventStore entityEventStore)
 	{
-		_apiClient = apiCLient;
+		_apiClient = apiClient;
 		_entityEventStore = entityEventStore;
 	}
 

@@ -17,9 +17,9 @@ public class ApiDiagnosticsService : IDiagnosticsService
 	private readonly IApiClient _apiClient;
 	private readonly IEntityEventStore _entityEventStore;
 
-	public ApiDiagnosticsService(IApiClient apiCLient, IEntityEventStore entityEventStore)
+	public ApiDiagnosticsService(IApiClient apiClient, IEntityEventStore entityEventStore)
 	{
-		_apiClient = apiCLient;
+		_apiClient = apiClient;
 		_entityEventStore = entityEventStore;
 	}
 

@@ -17,9 +17,9 @@ public class ApiDocumentService : IDocumentService
 	private readonly IApiClient _apiClient;
 	private readonly IEntityEventStore _entityEventStore;
 
-	public ApiDocumentService(IApiClient apiCLient, IEntityEventStore entityEventStore)
+	public ApiDocumentService(IApiClient apiClient, IEntityEventStore entityEventStore)
 	{
-		_apiClient = apiCLient;
+		_apiClient = apiClient;
 		_entityEventStore = entityEventStore;
 	}
 

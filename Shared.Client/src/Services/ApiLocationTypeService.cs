@@ -11,9 +11,9 @@ namespace Shared.Client.Services
     {
         private readonly IApiClient _apiClient;
 
-        public ApiLocationTypeService(IApiClient apiCLient)
+        public ApiLocationTypeService(IApiClient apiClient)
         {
-            _apiClient = apiCLient;
+            _apiClient = apiClient;
         }
 
         public async Task<LocationType?> FindByIdAsync(Guid id, string[]? includes = null)

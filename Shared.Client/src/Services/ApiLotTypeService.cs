@@ -8,9 +8,9 @@ public class ApiLotTypeService : Shared.Interfaces.ILotTypeService
     private readonly Shared.Client.Interfaces.IApiClient _apiClient;
     private readonly Shared.Interfaces.IServiceCache _cache;
 
-    public ApiLotTypeService(Shared.Client.Interfaces.IApiClient apiCLient, Shared.Interfaces.IServiceCache cache)
+    public ApiLotTypeService(Shared.Client.Interfaces.IApiClient apiClient, Shared.Interfaces.IServiceCache cache)
     {
-        _apiClient = apiCLient;
+        _apiClient = apiClient;
         _cache = cache;
     }
 

@@ -8,9 +8,9 @@ public class ApiPackSpecMaterialService : Shared.Interfaces.IPackSpecMaterialSer
     private readonly Shared.Client.Interfaces.IApiClient _apiClient;
     private readonly Shared.Events.Interfaces.IEntityEventStore _entityEventStore;
 
-    public ApiPackSpecMaterialService(Shared.Client.Interfaces.IApiClient apiCLient, Shared.Events.Interfaces.IEntityEventStore entityEventStore)
+    public ApiPackSpecMaterialService(Shared.Client.Interfaces.IApiClient apiClient, Shared.Events.Interfaces.IEntityEventStore entityEventStore)
     {
-        this._apiClient = apiCLient;
+        this._apiClient = apiClient;
         this._entityEventStore = entityEventStore;
     }
 

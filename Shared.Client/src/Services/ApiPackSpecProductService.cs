@@ -8,9 +8,9 @@ public class ApiPackSpecProductService : Shared.Interfaces.IPackSpecProductServi
     private readonly Shared.Client.Interfaces.IApiClient _apiClient;
     private readonly Shared.Events.Interfaces.IEntityEventStore _entityEventStore;
 
-    public ApiPackSpecProductService(Shared.Client.Interfaces.IApiClient apiCLient, Shared.Events.Interfaces.IEntityEventStore entityEventStore)
+    public ApiPackSpecProductService(Shared.Client.Interfaces.IApiClient apiClient, Shared.Events.Interfaces.IEntityEventStore entityEventStore)
     {
-        this._apiClient = apiCLient;
+        this._apiClient = apiClient;
         this._entityEventStore = entityEventStore;
     }
 

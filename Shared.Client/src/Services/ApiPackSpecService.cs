@@ -10,9 +10,9 @@ public class ApiPackSpecService : Shared.Interfaces.IPackSpecService
     private readonly Shared.Client.Interfaces.IApiClient _apiClient;
     private readonly Shared.Events.Interfaces.IEntityEventStore _entityEventStore;
 
-    public ApiPackSpecService(Shared.Client.Interfaces.IApiClient apiCLient, Shared.Events.Interfaces.IEntityEventStore entityEventStore)
+    public ApiPackSpecService(Shared.Client.Interfaces.IApiClient apiClient, Shared.Events.Interfaces.IEntityEventStore entityEventStore)
     {
-        this._apiClient = apiCLient;
+        this._apiClient = apiClient;
         this._entityEventStore = entityEventStore;
     }
 

@@ -7,9 +7,9 @@ public class ApiPackagingMaterialService : Shared.Interfaces.IPackagingMaterialS
 {
     private readonly Shared.Client.Interfaces.IApiClient _apiClient;
 
-    public ApiPackagingMaterialService(Shared.Client.Interfaces.IApiClient apiCLient)
+    public ApiPackagingMaterialService(Shared.Client.Interfaces.IApiClient apiClient)
     {
-        this._apiClient = apiCLient;
+        this._apiClient = apiClient;
     }
 
     /// <summary>

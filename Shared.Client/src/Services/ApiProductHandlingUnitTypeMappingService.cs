@@ -13,9 +13,9 @@ public class ApiProductHandlingUnitTypeMappingService : Shared.Interfaces.IProdu
     private readonly Shared.Client.Interfaces.IApiClient _apiClient;
     private readonly Shared.Events.Interfaces.IEntityEventStore _entityEventStore;
 
-    public ApiProductHandlingUnitTypeMappingService(Shared.Client.Interfaces.IApiClient apiCLient, Shared.Events.Interfaces.IEntityEventStore entityEventStore)
+    public ApiProductHandlingUnitTypeMappingService(Shared.Client.Interfaces.IApiClient apiClient, Shared.Events.Interfaces.IEntityEventStore entityEventStore)
     {
-        this._apiClient = apiCLient;
+        this._apiClient = apiClient;
         this._entityEventStore = entityEventStore;
     }
 

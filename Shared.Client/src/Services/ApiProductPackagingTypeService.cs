@@ -13,9 +13,9 @@ public class ApiProductPackagingTypeService : IProductPackagingTypeService
     private readonly IApiClient _apiClient;
     private readonly IEntityEventStore _entityEventStore;
 
-    public ApiProductPackagingTypeService(IApiClient apiCLient, IEntityEventStore entityEventStore)
+    public ApiProductPackagingTypeService(IApiClient apiClient, IEntityEventStore entityEventStore)
     {
-        _apiClient = apiCLient;
+        _apiClient = apiClient;
         _entityEventStore = entityEventStore;
     }
 

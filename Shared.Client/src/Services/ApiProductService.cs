@@ -14,9 +14,9 @@ public class ApiProductService : IProductService
     private readonly IApiClient _apiClient;
     private readonly IEntityEventStore _entityEventStore;
 
-    public ApiProductService(IApiClient apiCLient, IEntityEventStore entityEventStore)
+    public ApiProductService(IApiClient apiClient, IEntityEventStore entityEventStore)
     {
-        _apiClient = apiCLient;
+        _apiClient = apiClient;
         _entityEventStore = entityEventStore;
     }
 

@@ -13,9 +13,9 @@ public class ApiProductionBatchService : Shared.Interfaces.IProductionBatchServi
     private readonly Shared.Client.Interfaces.IApiClient _apiClient;
     private readonly IEntityEventStore _entityEventStore;
 
-    public ApiProductionBatchService(Shared.Client.Interfaces.IApiClient apiCLient, IEntityEventStore entityEventStore)
+    public ApiProductionBatchService(Shared.Client.Interfaces.IApiClient apiClient, IEntityEventStore entityEventStore)
     {
-        this._apiClient = apiCLient;
+        this._apiClient = apiClient;
         _entityEventStore = entityEventStore;
     }
 

@@ -14,9 +14,9 @@ public class ApiProductionRunService : Shared.Interfaces.IProductionRunService
     private readonly Shared.Client.Interfaces.IApiClient _apiClient;
     private readonly IEntityEventStore _entityEventStore;
 
-    public ApiProductionRunService(Shared.Client.Interfaces.IApiClient apiCLient, IEntityEventStore entityEventStore)
+    public ApiProductionRunService(Shared.Client.Interfaces.IApiClient apiClient, IEntityEventStore entityEventStore)
     {
-        this._apiClient = apiCLient;
+        this._apiClient = apiClient;
         _entityEventStore = entityEventStore;
     }
 

@@ -9,9 +9,9 @@ public class ApiProductionRunStatusService : IProductionRunStatusService
     private readonly IApiClient _apiClient;
     private readonly IServiceCache _cache;
 
-    public ApiProductionRunStatusService(IApiClient apiCLient, IServiceCache cache)
+    public ApiProductionRunStatusService(IApiClient apiClient, IServiceCache cache)
     {
-        _apiClient = apiCLient;
+        _apiClient = apiClient;
         _cache = cache;
     }
 

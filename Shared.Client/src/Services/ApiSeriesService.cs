@@ -17,9 +17,9 @@ public class ApiSeriesService : ISeriesService
   private readonly IApiClient _apiClient;
   private readonly IEntityEventStore _entityEventStore;
 
-  public ApiSeriesService(IApiClient apiCLient, IEntityEventStore entityEventStore)
+  public ApiSeriesService(IApiClient apiClient, IEntityEventStore entityEventStore)
   {
-    _apiClient = apiCLient;
+    _apiClient = apiClient;
     _entityEventStore = entityEventStore;
   }
 

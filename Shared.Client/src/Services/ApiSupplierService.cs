@@ -14,9 +14,9 @@ public class ApiSupplierService : ISupplierService
 {
   private readonly IApiClient _apiClient;
 
-  public ApiSupplierService(IApiClient apiCLient)
+  public ApiSupplierService(IApiClient apiClient)
   {
-    _apiClient = apiCLient;
+    _apiClient = apiClient;
 
   }
 

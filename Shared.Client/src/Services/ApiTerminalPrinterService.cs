@@ -11,9 +11,9 @@ public class ApiTerminalPrinterService : ITerminalPrinterService
 {
   private readonly IApiClient _apiClient;
 
-  public ApiTerminalPrinterService(IApiClient apiCLient)
+  public ApiTerminalPrinterService(IApiClient apiClient)
   {
-    _apiClient = apiCLient;
+    _apiClient = apiClient;
 
   }
 

@@ -11,9 +11,9 @@ public class ApiTerminalScreenService : ITerminalScreenService
 {
   private readonly IApiClient _apiClient;
 
-  public ApiTerminalScreenService(IApiClient apiCLient)
+  public ApiTerminalScreenService(IApiClient apiClient)
   {
-    _apiClient = apiCLient;
+    _apiClient = apiClient;
 
   }
 

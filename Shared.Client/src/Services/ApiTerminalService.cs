@@ -18,9 +18,9 @@ public class ApiTerminalService : ITerminalService
 
   private readonly IEntityEventStore _entityEventStore;
 
-  public ApiTerminalService(IApiClient apiCLient, IEntityEventStore entityEventStore)
+  public ApiTerminalService(IApiClient apiClient, IEntityEventStore entityEventStore)
   {
-    _apiClient = apiCLient;
+    _apiClient = apiClient;
 
     _entityEventStore = entityEventStore;
   }

@@ -17,9 +17,9 @@ public class ApiTerminalStateService : ITerminalStateService
 
   private readonly IEntityEventStore _entityEventStore;
 
-  public ApiTerminalStateService(IApiClient apiCLient, IEntityEventStore entityEventStore)
+  public ApiTerminalStateService(IApiClient apiClient, IEntityEventStore entityEventStore)
   {
-    _apiClient = apiCLient;
+    _apiClient = apiClient;
     _entityEventStore = entityEventStore;
 
   }

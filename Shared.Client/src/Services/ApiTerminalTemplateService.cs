@@ -18,9 +18,9 @@ public class ApiTerminalTemplateService : ITerminalTemplateService
 
   private readonly IEntityEventStore _entityEventStore;
 
-  public ApiTerminalTemplateService(IApiClient apiCLient, IEntityEventStore entityEventStore)
+  public ApiTerminalTemplateService(IApiClient apiClient, IEntityEventStore entityEventStore)
   {
-    _apiClient = apiCLient;
+    _apiClient = apiClient;
 
     _entityEventStore = entityEventStore;
   }

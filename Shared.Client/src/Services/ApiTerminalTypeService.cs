@@ -11,9 +11,9 @@ public class ApiTerminalTypeService : ITerminalTypeService
 {
   private readonly IApiClient _apiClient;
 
-  public ApiTerminalTypeService(IApiClient apiCLient)
+  public ApiTerminalTypeService(IApiClient apiClient)
   {
-    _apiClient = apiCLient;
+    _apiClient = apiClient;
 
   }
 

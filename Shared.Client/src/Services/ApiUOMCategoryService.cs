@@ -12,9 +12,9 @@ public class ApiUOMCategoryService : IUOMCategoryService
 {
   private readonly IApiClient _apiClient;
 
-  public ApiUOMCategoryService(IApiClient apiCLient)
+  public ApiUOMCategoryService(IApiClient apiClient)
   {
-    _apiClient = apiCLient;
+    _apiClient = apiClient;
 
   }
 

@@ -15,9 +15,9 @@ public class ApiUOMService : IUOMService
 	private readonly Interfaces.IApiClient _apiClient;
     private readonly IEntityEventStore _entityEventStore;
 
-    public ApiUOMService(Interfaces.IApiClient apiCLient, IEntityEventStore entityEventStore)
+    public ApiUOMService(Interfaces.IApiClient apiClient, IEntityEventStore entityEventStore)
     {
-		_apiClient = apiCLient;
+		_apiClient = apiClient;
         _entityEventStore = entityEventStore;
     }
 

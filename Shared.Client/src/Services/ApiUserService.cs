@@ -14,9 +14,9 @@ public class ApiUserService : IUserService
 	private readonly Interfaces.IApiClient _apiClient;
     private readonly IEntityEventStore _entityEventStore;
 
-    public ApiUserService(Interfaces.IApiClient apiCLient, IEntityEventStore entityEventStore)
+    public ApiUserService(Interfaces.IApiClient apiClient, IEntityEventStore entityEventStore)
     {
-		_apiClient = apiCLient;
+		_apiClient = apiClient;
         _entityEventStore = entityEventStore;
     }
 

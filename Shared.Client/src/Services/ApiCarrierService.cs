@@ -89,17 +89,17 @@ public class ApiCarrierService : ICarrierService
 	/// </summary>
 	public async Task<Carrier?> AddAsync(Carrier carrier)
 	{
-		var c = await _apiClient.Hub.Carrier_AddAsync(carrier);
+		var result = await _apiClient.Hub.Carrier_AddAsync(carrier);
 		// The event carries the carrier that was passed in, not the one returned by the server.
 		_entityEventStore.Raise(new EntityCreatedEvent<Carrier>(carrier));
-		return c;
+		return result;
 	}
 
 	public async Task<Carrier?> UpdateAsync(Carrier carrier)
 	{
-		var c = await _apiClient.Hub.Carrier_UpdateAsync(carrier);
+		var result = await _apiClient.Hub.Carrier_UpdateAsync(carrier);
 		_entityEventStore.Raise(new EntityUpdatedEvent<Carrier>(carrier));
-		return c;
+		return result;
 	}
 
 	public async Task<Carrier?> SaveAsync(Carrier carrier)

@@ -32,8 +32,8 @@ public class ApiCountryService : ICountryService
 	{
 		// Lookups always read the cached list without deleted countries; the match on Iso2 is
 		// exact and case-sensitive.
-		var allDocuments = await GetAllCachedAsync(includes);
-		return allDocuments.FirstOrDefault(ds => ds.Iso2 == iso2);
+		var countries = await GetAllCachedAsync(includes);
+		return countries.FirstOrDefault(country => country.Iso2 == iso2);
 	}
 
 	/// <summary>

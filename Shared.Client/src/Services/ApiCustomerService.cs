@@ -89,17 +89,17 @@ public class ApiCustomerService : ICustomerService
 	/// </summary>
 	public async Task<Customer?> AddAsync(Customer customer)
 	{
-		var c = await _apiClient.Hub.Customer_AddAsync(customer);
+		var result = await _apiClient.Hub.Customer_AddAsync(customer);
 		// The event carries the customer that was passed in, not the one returned by the server.
 		_entityEventStore.Raise(new EntityCreatedEvent<Customer>(customer));
-		return c;
+		return result;
 	}
 
 	public async Task<Customer?> UpdateAsync(Customer customer)
 	{
-		var c = await _apiClient.Hub.Customer_UpdateAsync(customer);
+		var result = await _apiClient.Hub.Customer_UpdateAsync(customer);
 		_entityEventStore.Raise(new EntityUpdatedEvent<Customer>(customer));
-		return c;
+		return result;
 	}
 
 	public async Task<Customer?> SaveAsync(Customer customer)

@@ -105,9 +105,9 @@ public class ApiDocumentService : IDocumentService
 	/// </summary>
 	public async Task<Document?> SetDocumentStatusAsync(Guid documentId, string documentStatusCode)
 	{
-		var document1 = await _apiClient.Hub.Document_SetDocumentStatusAsync(documentId, documentStatusCode);
-		await _entityEventStore.Raise(new EntityUpdatedEvent<Document>(document1!));
-		return document1;
+		var result = await _apiClient.Hub.Document_SetDocumentStatusAsync(documentId, documentStatusCode);
+		await _entityEventStore.Raise(new EntityUpdatedEvent<Document>(result!));
+		return result;
 	}
 
 	public async Task<Document?> SaveDocumentAsync(Document document)
@@ -115,12 +115,12 @@ public class ApiDocumentService : IDocumentService
 		// New-or-existing is decided before the save, because the server's returned document will
 		// carry an Id either way.
 		var isNew = document.Id == null;
-		var document1 = await _apiClient.Hub.Document_SaveDocumentAsync(document);
+		var result = await _apiClient.Hub.Document_SaveDocumentAsync(document);
 		// Unlike the carrier and customer services, the event carries the server's returned
 		// document, so listeners see server-set fields.
-		if (isNew) await _entityEventStore.Raise(new EntityCreatedEvent<Document>(document1!));
-		else await _entityEventStore.Raise(new EntityUpdatedEvent<Document>(document1!));
-		return document1;
+		if (isNew) await _entityEventStore.Raise(new EntityCreatedEvent<Document>(result!));
+		else await _entityEventStore.Raise(new EntityUpdatedEvent<Document>(result!));
+		return result;
 	}
 
 	public async Task<Document?> FindByRelatedDocumentIdAsync(Guid id, string[]? includes = null)

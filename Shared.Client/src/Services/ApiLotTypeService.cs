@@ -21,7 +21,7 @@ public class ApiLotTypeService : Shared.Interfaces.ILotTypeService
     public async System.Threading.Tasks.Task<Shared.Common.Entities.LotType> FindByIdAsync(System.Guid id, string[]? includes = null)
     {
         return (await this.GetAllCachedAsync(includes))
-            .FirstOrDefault(ds => ds.Id == id);
+            .FirstOrDefault(lotType => lotType.Id == id);
     }
 
     public async System.Threading.Tasks.Task<System.Collections.Generic.List<Shared.Common.Entities.LotType>> GetAllAsync(string[]? includes = null, bool includeDeleted = false)

@@ -99,8 +99,8 @@ public class ApiSeriesService : ISeriesService
   public async Task<bool> DeleteAsync(Series series)
   {
     // The deleted event is raised only when the hub returns true.
-    var entity = await _apiClient.Hub.Series_DeleteAsync(series);
-    if (entity) await _entityEventStore.Raise(new EntityDeletedEvent<Series>(series));
-    return entity;
+    var deleted = await _apiClient.Hub.Series_DeleteAsync(series);
+    if (deleted) await _entityEventStore.Raise(new EntityDeletedEvent<Series>(series));
+    return deleted;
   }
 }

@@ -121,9 +121,9 @@ public class ApiCarrierService : ICarrierService
 		return result;
 	}
 
-	public async Task<SaveManyResult> SaveManyAsync(List<Carrier> customers)
+	public async Task<SaveManyResult> SaveManyAsync(List<Carrier> carriers)
 	{
-		var result = await _apiClient.Hub.Carrier_SaveManyAsync(customers);
+		var result = await _apiClient.Hub.Carrier_SaveManyAsync(carriers);
 
 		// we have to check and report all updates we have done (if any)
 		_entityEventStore.Raise(new EntitiesChangedEvent<Carrier>(result.CreatedCount, result.UpdatedCount, 0));

@@ -43,27 +43,27 @@ public class ApiProductEggSizeMappingService : IProductEggSizeMappingService
         return await _apiClient.Hub.ProductEggSizeMapping_GetByProductIdAsync(productId, includes);
     }
 
-    public async System.Threading.Tasks.Task<ProductEggSizeMapping> AddAsync(ProductEggSizeMapping ProductEggSizeMapping)
+    public async System.Threading.Tasks.Task<ProductEggSizeMapping> AddAsync(ProductEggSizeMapping productEggSizeMapping)
     {
         // If the hub call throws, no event is raised.
-        var result = await _apiClient.Hub.ProductEggSizeMapping_AddAsync(ProductEggSizeMapping);
+        var result = await _apiClient.Hub.ProductEggSizeMapping_AddAsync(productEggSizeMapping);
         // The event is built from the argument, not from the returned result.
-        await _entityEventStore.Raise(new EntityCreatedEvent<ProductEggSizeMapping>(ProductEggSizeMapping));
+        await _entityEventStore.Raise(new EntityCreatedEvent<ProductEggSizeMapping>(productEggSizeMapping));
         return result;
     }
 
-    public async System.Threading.Tasks.Task<ProductEggSizeMapping> UpdateAsync(ProductEggSizeMapping ProductEggSizeMapping)
+    public async System.Threading.Tasks.Task<ProductEggSizeMapping> UpdateAsync(ProductEggSizeMapping productEggSizeMapping)
     {
-        var result = await _apiClient.Hub.ProductEggSizeMapping_UpdateAsync(ProductEggSizeMapping);
-        await _entityEventStore.Raise(new EntityUpdatedEvent<ProductEggSizeMapping>(ProductEggSizeMapping));
+        var result = await _apiClient.Hub.ProductEggSizeMapping_UpdateAsync(productEggSizeMapping);
+        await _entityEventStore.Raise(new EntityUpdatedEvent<ProductEggSizeMapping>(productEggSizeMapping));
         return result;
     }
 
-    public async System.Threading.Tasks.Task<bool> DeleteAsync(ProductEggSizeMapping ProductEggSizeMapping)
+    public async System.Threading.Tasks.Task<bool> DeleteAsync(ProductEggSizeMapping productEggSizeMapping)
     {
         // The deleted event is raised whatever bool the hub returns.
-        var result = await _apiClient.Hub.ProductEggSizeMapping_DeleteAsync(ProductEggSizeMapping);
-        await _entityEventStore.Raise(new EntityDeletedEvent<ProductEggSizeMapping>(ProductEggSizeMapping));
+        var result = await _apiClient.Hub.ProductEggSizeMapping_DeleteAsync(productEggSizeMapping);
+        await _entityEventStore.Raise(new EntityDeletedEvent<ProductEggSizeMapping>(productEggSizeMapping));
         return result;
     }
 }

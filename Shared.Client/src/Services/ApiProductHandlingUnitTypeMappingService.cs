@@ -45,28 +45,28 @@ public class ApiProductHandlingUnitTypeMappingService : Shared.Interfaces.IProdu
         return await this._apiClient.Hub.ProductHandlingUnitTypeMapping_FindByIdAsync(id, includes);
     }
 
-    public async System.Threading.Tasks.Task<ProductHandlingUnitTypeMapping> AddAsync(ProductHandlingUnitTypeMapping productProductHandlingUnitTypeMappingMapping)
+    public async System.Threading.Tasks.Task<ProductHandlingUnitTypeMapping> AddAsync(ProductHandlingUnitTypeMapping productHandlingUnitTypeMapping)
     {
         // If the hub call throws, no event is raised.
-        var result = await _apiClient.Hub.ProductHandlingUnitTypeMapping_AddAsync(productProductHandlingUnitTypeMappingMapping);
+        var result = await _apiClient.Hub.ProductHandlingUnitTypeMapping_AddAsync(productHandlingUnitTypeMapping);
         // The event holds the object passed in, not the result the hub returns.
-        _entityEventStore.Raise(new EntityCreatedEvent<ProductHandlingUnitTypeMapping>(productProductHandlingUnitTypeMappingMapping));
+        _entityEventStore.Raise(new EntityCreatedEvent<ProductHandlingUnitTypeMapping>(productHandlingUnitTypeMapping));
         return result;
     }
 
-    public async System.Threading.Tasks.Task<ProductHandlingUnitTypeMapping> UpdateAsync(ProductHandlingUnitTypeMapping productProductHandlingUnitTypeMappingMapping)
+    public async System.Threading.Tasks.Task<ProductHandlingUnitTypeMapping> UpdateAsync(ProductHandlingUnitTypeMapping productHandlingUnitTypeMapping)
     {
-        var result = await _apiClient.Hub.ProductHandlingUnitTypeMapping_UpdateAsync(productProductHandlingUnitTypeMappingMapping);
+        var result = await _apiClient.Hub.ProductHandlingUnitTypeMapping_UpdateAsync(productHandlingUnitTypeMapping);
         // The update event is raised after the hub call has completed.
-        _entityEventStore.Raise(new EntityUpdatedEvent<ProductHandlingUnitTypeMapping>(productProductHandlingUnitTypeMappingMapping));
+        _entityEventStore.Raise(new EntityUpdatedEvent<ProductHandlingUnitTypeMapping>(productHandlingUnitTypeMapping));
         return result;
     }
 
-    public async System.Threading.Tasks.Task<bool> DeleteAsync(ProductHandlingUnitTypeMapping productProductHandlingUnitTypeMappingMapping)
+    public async System.Threading.Tasks.Task<bool> DeleteAsync(ProductHandlingUnitTypeMapping productHandlingUnitTypeMapping)
     {
         // Deletion is announced even when the hub returns false.
-        var result = await _apiClient.Hub.ProductHandlingUnitTypeMapping_DeleteAsync(productProductHandlingUnitTypeMappingMapping);
-        _entityEventStore.Raise(new EntityDeletedEvent<ProductHandlingUnitTypeMapping>(productProductHandlingUnitTypeMappingMapping));
+        var result = await _apiClient.Hub.ProductHandlingUnitTypeMapping_DeleteAsync(productHandlingUnitTypeMapping);
+        _entityEventStore.Raise(new EntityDeletedEvent<ProductHandlingUnitTypeMapping>(productHandlingUnitTypeMapping));
         return result;
     }
 }

@@ -55,12 +55,12 @@ public class ApiTerminalStateService : ITerminalStateService
     return entity;
   }
 
-  public async Task<TerminalState?> SaveAsync(TerminalState terminal)
+  public async Task<TerminalState?> SaveAsync(TerminalState terminalState)
   {
     // A state with no Id has not been stored yet, so it is added rather than updated.
-    if (terminal.Id is null) return await AddAsync(terminal);
+    if (terminalState.Id is null) return await AddAsync(terminalState);
 
-    return await UpdateAsync(terminal);
+    return await UpdateAsync(terminalState);
   }
 
 }

@@ -223,14 +223,14 @@ public sealed class BarcodeProcessor
         }
 
         Console.WriteLine("Searching by handling unit...");
-        Product? productByHandlingUnitReference = await _productService.FindByBarcodeAsync(barcodeText);
-        if (productByHandlingUnitReference is not null)
+        Product? productByBarcode = await _productService.FindByBarcodeAsync(barcodeText);
+        if (productByBarcode is not null)
         {
-            Console.WriteLine($"Found product by barcode: {productByHandlingUnitReference.Name}");
+            Console.WriteLine($"Found product by barcode: {productByBarcode.Name}");
             return new BarcodeParseResult
             {
                 BarcodeType = BarcodeType.ProductBarcode,
-                Product = productByHandlingUnitReference
+                Product = productByBarcode
             };
         }
 

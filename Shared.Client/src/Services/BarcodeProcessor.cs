@@ -134,7 +134,7 @@ public sealed class BarcodeProcessor
         if (!parsed.Any())
             return null;
 
-        var gs1Data = new Gs1Data
+        return new Gs1Data
         {
             // Container Level GS1 Elements
             Sscc = parsed.GetValueOrDefault("00"),
@@ -160,7 +160,6 @@ public sealed class BarcodeProcessor
             // BOM Level GS1 Elements
             TradeItemCount = TryParseInt(parsed.GetValueOrDefault("37"))
         };
-        return gs1Data;
     }
 
     /// <summary>

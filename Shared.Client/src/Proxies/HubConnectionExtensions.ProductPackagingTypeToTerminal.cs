@@ -127,14 +127,13 @@ public static partial class HubConnectionExtensions
 
         /// <summary>
         /// This call and the byproducts confirmation take the run and batch ids in the same
-        /// positional order. The first parameter is named id here but is sent in the same slot as
-        /// productionRunId elsewhere.
+        /// positional order.
         /// </summary>
-        public Task<ProductionRun> ProductionRun_ConfirmBatchFinishedProductsAsync(Guid id, Guid productionBatchId) =>
-            connection.InvokeAsync<ProductionRun>(nameof(ProductionRun_ConfirmBatchFinishedProductsAsync), id, productionBatchId);
+        public Task<ProductionRun> ProductionRun_ConfirmBatchFinishedProductsAsync(Guid productionRunId, Guid productionBatchId) =>
+            connection.InvokeAsync<ProductionRun>(nameof(ProductionRun_ConfirmBatchFinishedProductsAsync), productionRunId, productionBatchId);
 
-        public Task<ProductionRun> ProductionRun_ConfirmBatchByproductsAsync(Guid id, Guid productionBatchId) =>
-            connection.InvokeAsync<ProductionRun>(nameof(ProductionRun_ConfirmBatchByproductsAsync), id, productionBatchId);
+        public Task<ProductionRun> ProductionRun_ConfirmBatchByproductsAsync(Guid productionRunId, Guid productionBatchId) =>
+            connection.InvokeAsync<ProductionRun>(nameof(ProductionRun_ConfirmBatchByproductsAsync), productionRunId, productionBatchId);
 
         /// <summary>
         /// Both quantities are decimals, so fractional amounts reach the server as sent. Their

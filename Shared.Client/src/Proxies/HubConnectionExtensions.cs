@@ -247,10 +247,10 @@ public static partial class HubConnectionExtensions
             => connection.InvokeAsync<DocumentLease?>("DocumentLease_FindByDocumentIdAsync", documentId);
         /// <summary>
         /// The ttl is sent as a TimeSpan alongside the document and terminal ids. Argument order
-        /// here is id, terminalId, ttl.
+        /// here is documentId, terminalId, ttl.
         /// </summary>
-        public Task<DocumentLease?> DocumentLease_AcquireAsync(Guid id, Guid terminalId, TimeSpan ttl)
-            => connection.InvokeAsync<DocumentLease?>("DocumentLease_AcquireAsync", id, terminalId, ttl);
+        public Task<DocumentLease?> DocumentLease_AcquireAsync(Guid documentId, Guid terminalId, TimeSpan ttl)
+            => connection.InvokeAsync<DocumentLease?>("DocumentLease_AcquireAsync", documentId, terminalId, ttl);
         /// <summary>
         /// Takes the whole lease object rather than its id, so whatever fields the lease carries
         /// are sent back with the renewal.

@@ -17,9 +17,9 @@ public class ApiCarrierService : ICarrierService
 	private readonly IApiClient _apiClient;
 	private readonly IEntityEventStore _entityEventStore;
 
-	public ApiCarrierService(IApiClient apiCLient, IEntityEventStore entityEventStore)
+	public ApiCarrierService(IApiClient apiClient, IEntityEventStore entityEventStore)
 	{
-		_apiClient = apiCLient;
+		_apiClient = apiClient;
 		_entityEventStore = entityEventStore;
 	}
 
@@ -89,17 +89,17 @@ public class ApiCarrierService : ICarrierService
 	/// </summary>
 	public async Task<Carrier?> AddAsync(Carrier carrier)
 	{
-		var c = await _apiClient.Hub.Carrier_AddAsync(carrier);
+		var result = await _apiClient.Hub.Carrier_AddAsync(carrier);
 		// The event carries the carrier that was passed in, not the one returned by the server.
 		_entityEventStore.Raise(new EntityCreatedEvent<Carrier>(carrier));
-		return c;
+		return result;
 	}
 
 	public async Task<Carrier?> UpdateAsync(Carrier carrier)
 	{
-		var c = await _apiClient.Hub.Carrier_UpdateAsync(carrier);
+		var result = await _apiClient.Hub.Carrier_UpdateAsync(carrier);
 		_entityEventStore.Raise(new EntityUpdatedEvent<Carrier>(carrier));
-		return c;
+		return result;
 	}
 
 	public async Task<Carrier?> SaveAsync(Carrier carrier)
@@ -121,9 +121,9 @@ public class ApiCarrierService : ICarrierService
 		return result;
 	}
 
-	public async Task<SaveManyResult> SaveManyAsync(List<Carrier> customers)
+	public async Task<SaveManyResult> SaveManyAsync(List<Carrier> carriers)
 	{
-		var result = await _apiClient.Hub.Carrier_SaveManyAsync(customers);
+		var result = await _apiClient.Hub.Carrier_SaveManyAsync(carriers);
 
 		// we have to check and report all updates we have done (if any)
 		_entityEventStore.Raise(new EntitiesChangedEvent<Carrier>(result.CreatedCount, result.UpdatedCount, 0));

@@ -17,9 +17,9 @@ public class ApiSeriesService : ISeriesService
   private readonly IApiClient _apiClient;
   private readonly IEntityEventStore _entityEventStore;
 
-  public ApiSeriesService(IApiClient apiCLient, IEntityEventStore entityEventStore)
+  public ApiSeriesService(IApiClient apiClient, IEntityEventStore entityEventStore)
   {
-    _apiClient = apiCLient;
+    _apiClient = apiClient;
     _entityEventStore = entityEventStore;
   }
 
@@ -99,8 +99,8 @@ public class ApiSeriesService : ISeriesService
   public async Task<bool> DeleteAsync(Series series)
   {
     // The deleted event is raised only when the hub returns true.
-    var entity = await _apiClient.Hub.Series_DeleteAsync(series);
-    if (entity) await _entityEventStore.Raise(new EntityDeletedEvent<Series>(series));
-    return entity;
+    var deleted = await _apiClient.Hub.Series_DeleteAsync(series);
+    if (deleted) await _entityEventStore.Raise(new EntityDeletedEvent<Series>(series));
+    return deleted;
   }
 }

@@ -17,9 +17,9 @@ public class ApiTerminalStateService : ITerminalStateService
 
   private readonly IEntityEventStore _entityEventStore;
 
-  public ApiTerminalStateService(IApiClient apiCLient, IEntityEventStore entityEventStore)
+  public ApiTerminalStateService(IApiClient apiClient, IEntityEventStore entityEventStore)
   {
-    _apiClient = apiCLient;
+    _apiClient = apiClient;
     _entityEventStore = entityEventStore;
 
   }
@@ -55,12 +55,12 @@ public class ApiTerminalStateService : ITerminalStateService
     return entity;
   }
 
-  public async Task<TerminalState?> SaveAsync(TerminalState terminal)
+  public async Task<TerminalState?> SaveAsync(TerminalState terminalState)
   {
     // A state with no Id has not been stored yet, so it is added rather than updated.
-    if (terminal.Id is null) return await AddAsync(terminal);
+    if (terminalState.Id is null) return await AddAsync(terminalState);
 
-    return await UpdateAsync(terminal);
+    return await UpdateAsync(terminalState);
   }
 
 }

@@ -134,7 +134,7 @@ public sealed class BarcodeProcessor
         if (!parsed.Any())
             return null;
 
-        var gs1Data = new Gs1Data
+        return new Gs1Data
         {
             // Container Level GS1 Elements
             Sscc = parsed.GetValueOrDefault("00"),
@@ -160,7 +160,6 @@ public sealed class BarcodeProcessor
             // BOM Level GS1 Elements
             TradeItemCount = TryParseInt(parsed.GetValueOrDefault("37"))
         };
-        return gs1Data;
     }
 
     /// <summary>
@@ -223,14 +222,14 @@ public sealed class BarcodeProcessor
         }
 
         Console.WriteLine("Searching by handling unit...");
-        Product? productByHandlingUnitReference = await _productService.FindByBarcodeAsync(barcodeText);
-        if (productByHandlingUnitReference is not null)
+        Product? productByBarcode = await _productService.FindByBarcodeAsync(barcodeText);
+        if (productByBarcode is not null)
         {
-            Console.WriteLine($"Found product by barcode: {productByHandlingUnitReference.Name}");
+            Console.WriteLine($"Found product by barcode: {productByBarcode.Name}");
             return new BarcodeParseResult
             {
                 BarcodeType = BarcodeType.ProductBarcode,
-                Product = productByHandlingUnitReference
+                Product = productByBarcode
             };
         }
 
